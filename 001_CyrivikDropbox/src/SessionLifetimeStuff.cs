@@ -14,6 +14,8 @@ namespace Cyrivik.Dropbox
         private static WatchSetEntities m_CurrentWatchSet;
 
         private static string m_AllowedExtensionsPretty;
+        private static long m_MaximumSpaceLimit;
+        private static long m_CurrentSpaceUsed;
 
 
         /// <summary>Gets / Sets the Cyrivik API Core object</summary>
@@ -38,6 +40,20 @@ namespace Cyrivik.Dropbox
         {
             get { return m_AllowedExtensionsPretty; }
             set { m_AllowedExtensionsPretty = value; }
+        }
+
+        /// <summary>Gets / Sets the space limit of a single-space ("lite") session, in bytes</summary>
+        internal static long MaximumSpaceLimit
+        {
+            get { return m_MaximumSpaceLimit; }
+            set { m_MaximumSpaceLimit = value; }
+        }
+
+        /// <summary>Gets / Sets the space used in a single-space ("lite") session, in bytes</summary>
+        internal static long CurrentSpaceUsed
+        {
+            get { return m_CurrentSpaceUsed; }
+            set { m_CurrentSpaceUsed = value; }
         }
 
     }

@@ -44,11 +44,10 @@ namespace Cyrivik.Dropbox.DialogBoxes
                     ShowWarningDialog(DialogTitle, DialogMessage);
                     break;
 
-                // SupportObject must hold an Exception here. Any other type makes the cast throw
-                // InvalidCastException, and null passes the cast but makes the helper throw
-                // NullReferenceException when it reads Message.
+                // SupportObject holds an Exception, or another object (such as a failed result's
+                // message) whose text is shown as the exception's message.
                 case DialogTypeEnum.Error:
-                    ShowErrorDialog(DialogTitle, DialogMessage, (Exception)(SupportObject));
+                    ShowErrorDialog(DialogTitle, DialogMessage, SupportObject as Exception ?? new Exception(Convert.ToString(SupportObject)));
                     break;
 
                 case DialogTypeEnum.Question:
@@ -93,7 +92,7 @@ namespace Cyrivik.Dropbox.DialogBoxes
                 case DialogTypeEnum.Error:
                     // Same Exception requirement on SupportObject as the unowned overload, with
                     // the box owned by ParentForm.
-                    ShowErrorDialog(DialogTitle, DialogMessage, (Exception)(SupportObject), ParentForm);
+                    ShowErrorDialog(DialogTitle, DialogMessage, SupportObject as Exception ?? new Exception(Convert.ToString(SupportObject)), ParentForm);
                     break;
 
                 case DialogTypeEnum.Question:

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Reflection;
 
@@ -10,9 +11,6 @@ using Telerik.WinControls.UI;
 using Cyrivik.Dropbox.BaseForms;
 using Cyrivik.Dropbox.BaseControls;
 using Cyrivik.Dropbox.DialogBoxes;
-using Cyrivik.Dropbox.ObjectForms;
-using Cyrivik.Dropbox.ObjectPropertyForms;
-using Cyrivik.Dropbox.ControlSearch;
 using Cyrivik.Dropbox.Support;
 using Cyrivik.Dropbox.CommonLibrary;
 using Cyrivik.Dropbox.HelpingExtensions;
@@ -21,7 +19,6 @@ using Cyrivik.APICore.Objects;
 using Cyrivik.APICore.Enums;
 using Cyrivik.APICore.EventArguments;
 using Cyrivik.APICore.TypeSafeEnums;
-using Cyrivik.APICore.Iface;
 using Cyrivik.APICore;
 
 namespace Cyrivik.Dropbox.Shared
@@ -45,7 +42,7 @@ namespace Cyrivik.Dropbox.Shared
 
             TaskQueue newTaskQueue = CreateTask(OperationType.List, string.Format("Listing for <b>{0} space</b>", theTargetParentNode.Text), true);
 
-            var response = SessionLifetimeStuff.APICore.GetListing(cSpace, cShareID, cParentID, true, (PercentageCompleted) =>
+            var response = SessionLifetimeStuff.APICore.GetListing(cSpace, cShareID, cParentID, false, (PercentageCompleted) =>
             {
                 // Progress is marshalled to the UI thread but nothing is updated yet.
                 this.InvokeEx(f =>
@@ -68,8 +65,8 @@ namespace Cyrivik.Dropbox.Shared
                         // Only one space will exist
                         theTargetParentNode.Text = "Cloud storage";
 
-                        this.SessionLifetimeStuff.MaximumSpaceLimit = result.Session.MaximumSpaceLimit;
-                        this.SessionLifetimeStuff.CurrentSpaceUsed = result.Session.CurrentSpaceUsed;
+                        SessionLifetimeStuff.MaximumSpaceLimit = result.Session.MaximumSpaceLimit;
+                        SessionLifetimeStuff.CurrentSpaceUsed = result.Session.CurrentSpaceUsed;
 
                         ShowInfoOnSpaces(result.Session.MaximumSpaceLimit, result.Session.CurrentSpaceUsed);
                     }
@@ -77,10 +74,6 @@ namespace Cyrivik.Dropbox.Shared
                     {
                         ShowInfoOnSpaces(result.Session.CurrentCapacity.MaximumSpaceLimit, result.Session.CurrentCapacity.CurrentSpaceUsed);
                     }
-
-                    // AddResultSetToUI is given false here; the tree is filled only after the
-                    // result has been stored in the task's ResultBag.
-                    AddResultSetToUI(false);
                 }
                 else
                 {
@@ -89,6 +82,8 @@ namespace Cyrivik.Dropbox.Shared
                     DialogManager.ShowDialog(DialogTypeEnum.Error, "Dropbox", "Failed to fetch folders.", result.LastMessage, this);
                 }
 
+                // The tree is filled and the folder lock released after the result is stored.
+                this.PopulateChildNodes(theTargetParentNode, result, newTaskQueue);
                 theTargetParentNode.Enabled = true;
             });
 
@@ -221,10 +216,10 @@ namespace Cyrivik.Dropbox.Shared
                             if (FSO.FolderId != CyrivikFolderToDownload.Id)
                                 FSO.BasePath += FSO.FolderPath;
 
-                            // CreateSubdirectory also creates any missing intermediate folders.
+                            // CreateDirectory also creates any missing intermediate folders.
                             // Calling it again for a folder that already exists is harmless, so
                             // files that share a folder do not need a separate check.
-                            TargetDir.CreateSubdirectory(FSO.FolderPath);
+                            Directory.CreateDirectory(FSO.BasePath);
 
                             ResponseList.Add(FSO);
                         }
@@ -306,63 +301,15 @@ namespace Cyrivik.Dropbox.Shared
                 {
                     // After a successful upload, the folder that received the file is listed
                     // again, so the new file appears.
-                    RetrieveFolderMutexCheck(((FileSystemObject)result.Data[0]).FileSystemType, cParentID, cShareID, CurrentFolder);
+                    FileSystemType UploadedSpace = ((FileSystemObject)result.Data[0]).FileSystemType;
+                    if (this.CurrentFolder(UploadedSpace, cParentID) != null)
+                        RetrieveFolderMutexCheck(UploadedSpace, cParentID, cShareID, this.CurrentFolder(UploadedSpace, cParentID));
                 }
                 else
                 {
                     // Execution failed
 
                     DialogManager.ShowDialog(DialogTypeEnum.Error, "Dropbox", "File upload failed.", result.LastMessage, this);
-                }
-            });
-
-            newTaskQueue.TaskID = response;
-        }
-
-        /// <summary>
-        /// Uploads a local folder in two steps. It first creates a remote folder named
-        /// cNewFolderName. Only after that succeeds are the local files uploaded, into the new
-        /// folder's Id taken from the create result.
-        /// </summary>
-        private void UploadFile(string cSpace, int cShareID, int cParentID, string cNewFolderName, DirectoryInfo DraggedDirectoryInfo)
-        {
-            TaskQueue newTaskQueue = CreateTask(OperationType.CreateFolder, string.Format("<html>Creating folder (bulk upload) <b>{0}</b>", DraggedDirectoryInfo.Name), false);
-
-            var response = SessionLifetimeStuff.APICore.CreateFolder(cSpace, cShareID, cParentID, cNewFolderName, (PercentageCompleted) =>
-            {
-            }, (result) =>
-            {
-                newTaskQueue.ResultBag = result;
-
-                if(result.ExecutionSuccess)
-                {
-                    // The second task is created on the UI thread. SubmitNonBlockingWork then
-                    // calls the lambda once per local file, and every file shares newTaskQueue2.
-                    this.InvokeEx(f =>
-                    {
-                        TaskQueue newTaskQueue2 = CreateTask(OperationType.UploadFile, string.Format("Uploading files from <b>{0}</b>", DraggedDirectoryInfo.Name), false);
-
-                        this.SubmitNonBlockingWork(DraggedDirectoryInfo, (fileInfo) =>
-                        {
-                            // Each per-file upload overwrites TaskID, so after the loop the task
-                            // holds the Id of the last upload started.
-                            newTaskQueue2.TaskID = SessionLifetimeStuff.APICore.UploadFileToFolder(cSpace, cShareID, ((FileSystemObject)result.Data[0]).Id, fileInfo, (PercentageCompleted) =>
-                            {
-                                newTaskQueue2.IncrementProcessedItemsCount();
-                                newTaskQueue2.TaskProcessedSize += PercentageCompleted.BlockSizeInKB;
-
-                            }, (result2) =>
-                            {
-                                newTaskQueue.ResultBag = result2;
-                            });
-                        });
-                    });
-                }
-                else
-                {
-                    // Execution failed
-
-                    DialogManager.ShowDialog(DialogTypeEnum.Error, "Dropbox", "Failed to create folder.", result.LastMessage, this);
                 }
             });
 
@@ -864,7 +811,7 @@ namespace Cyrivik.Dropbox.Shared
                 if (!ObjectToBeDeleted.CanWrite)
                     throw new Exception("Selected node on tree is read-only.");
 
-                if (DialogManager.ShowDialog(DialogTypeEnum.YesNo, "Dropbox", "Are you sure you want to delete {0}?".FormatCurrent(ObjectToBeDeleted.ObjectTitle), null, this) != DialogResult.Yes)
+                if (DialogManager.ShowDialog(DialogTypeEnum.Question, "Dropbox", "Are you sure you want to delete {0}?".FormatCurrent(ObjectToBeDeleted.ObjectTitle), null, this) != DialogResult.Yes)
                     return;
 
                 DeleteFSO(ObjectToBeDeleted);
@@ -986,14 +933,16 @@ namespace Cyrivik.Dropbox.Shared
         {
             TaskQueue newTaskQueue = CreateTask(OperationType.VersionCheck, "<html>Checking version...", false);
 
-            // The client reports its assembly version under the product key "dropbox". Any
-            // successful reply shows its UpdateMessage, even when no update is needed.
+            // The client reports its assembly version under the product key "dropbox". A
+            // successful reply offering a newer version opens its release link and notes.
             var response = SessionLifetimeStuff.APICore.CheckClientVersion("dropbox", Assembly.GetExecutingAssembly().GetName().Version.ToString(), (PercentageCompleted) =>
             {
             }, (result) =>
             {
-                if (result.ExecutionSuccess)
-                    MessageBox.Show(result.Data[0].UpdateMessage);
+                VersionInformation info = result.ExecutionSuccess ? result.Data[0] as VersionInformation : null;
+                if (info != null && info.UpgradeAvailable)
+                    using (NewVersionAvailable f = new NewVersionAvailable(info.ReleaseLink, info.ReleaseNotes))
+                        f.ShowDialog(this);
             });
 
             newTaskQueue.TaskID = response;
@@ -1019,7 +968,7 @@ namespace Cyrivik.Dropbox.Shared
                     }
 
                     // AllowedExtensions stays unchanged when the call fails.
-                    SessionLifetimeStuff.AllowedExtensions = result.Data;
+                    this.SetupAllowedExtensions(result.Data.Cast<string>().ToList());
                 }
             });
 

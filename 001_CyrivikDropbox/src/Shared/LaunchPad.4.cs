@@ -80,7 +80,7 @@ namespace Cyrivik.Dropbox.Shared
         {
             // :: Notify the user operation is in progress
             var NotificationHtml = String.Format("<i><color= Purple>{0}</i> <color= Orange>| Creating remote folder <b>{1}</b> in <b>{2}</b><br>\n",
-                                                 DateTime.Now.ToString(), DraggedDirectoryInfo.Name, (CyrivikSpaceLite)Convert.ToInt32(cSpace));
+                                                 DateTime.Now.ToString(), DraggedDirectoryInfo.Name, cSpace);
 
             // This prepends without the "<html>" prefix or stripping the old one, unlike the other
             // log writers, and it writes directly, so it must run on the UI thread; it does when
@@ -88,17 +88,12 @@ namespace Cyrivik.Dropbox.Shared
             this.RadTextLog.Text = NotificationHtml + this.RadTextLog.Text;
 
             // :: Add a context record in queue ::                    
-            var newTaskQueue = TaskQueue.AddOneLogEntry(CurrentUserIdentity.UserIdentifier, CurrentUserIdentity.UserFirstname, String.Format("Creating <b>{0}</b> folder", DraggedDirectoryInfo.Name));
+            var newTaskQueue = CreateTask(OperationType.CreateFolder, String.Format("Creating <b>{0}</b> folder", DraggedDirectoryInfo.Name));
 
             // :: Show it in forground as well ::
-            this.RadTextQueueLog.Text = newTaskQueue.TaskDescription;
-            this.RadTextQueueLogPercentage.Text = "0% - queued";
-            this.RadProgressBarEnded.Visible = false;
-            this.RadTextQueueLogPercentage.Visible = true;
 
             // :: Create the folder and upload files in it :)                                                
-            APIAndHttpCore.Instance.CreateFolder(CurrentUserIdentity.UserAccessToken,
-                                                 cSpace,
+            SessionLifetimeStuff.APICore.CreateFolder(cSpace,
                                                  cShareID,
                                                  cFolderID,
                                                  FolderName,
@@ -144,6 +139,9 @@ namespace Cyrivik.Dropbox.Shared
                                                                            });
 
                                                                            #endregion
+                                                                           // The folder that received the new folder is listed again.
+                                                                           if (this.CurrentFolder(FileSystemType.GetFileSystemType(cSpace), cFolderID) != null)
+                                                                               RetrieveFolderMutexCheck(FileSystemType.GetFileSystemType(cSpace), cFolderID, cShareID, this.CurrentFolder(FileSystemType.GetFileSystemType(cSpace), cFolderID));
                                                                        }
                                                                        #endregion
 
@@ -163,231 +161,17 @@ namespace Cyrivik.Dropbox.Shared
         #endregion
 
 
-        #region :: Create a single remote folder ::
-        /// <summary>
-        /// This creates only the folder, with no child uploads and no foreground queue display,
-        /// unlike the directory overload of UploadFile.
-        /// </summary>
-        private void CreateRemoteFolder(String cSpace, int cShareID, int cFolderID, String FolderName)
-        {
-            // :: Add a context record in queue ::                    
-            var newTaskQueue = TaskQueue.AddOneLogEntry(CurrentUserIdentity.UserIdentifier, CurrentUserIdentity.UserFirstname, String.Format("Creating <b>{0}</b> folder", FolderName));
-
-            APIAndHttpCore.Instance.CreateFolder(CurrentUserIdentity.UserAccessToken,
-                                                 cSpace,
-                                                 cShareID,
-                                                 cFolderID,
-                                                 FolderName,
-                                                 ((Result, NewFolderID) => this.InvokeEx(f =>
-                                                                   {
-                                                                       String LogStatus = Result.Status.ToString();
-
-                                                                       if (Result.Status == OperationExitStatus.Success)
-                                                                           StatusStripMain_ElementLabelStatus.Text = "<html>Folder created successfully.";
-
-                                                                       // :: It doesn’t matter even if we got error, completed operation needs to be removed
-                                                                       RemoveTaskFromQueue(newTaskQueue.OID, LogStatus);
-                                                                   })),
-                                                 (PercentageCompleted => this.InvokeEx(f => this.UpdateTaskProgress(newTaskQueue.OID, PercentageCompleted.Progress))));
-        }
-        #endregion
-
-
-        #region :: Take several files in and upload them to Cyrivik network ::
-        private void UploadFile(String cSpace, int cShareID, int cFolderID, FileInfo DroppedFileInfo)
-        {
-            // cSpace must be a numeric string, since it is converted to an integer and cast to
-            // CyrivikSpaceLite only for display.
-            this.RadTextLog.Text = String.Format("<html><i><color= Purple>{0}</i> <color= Orange>| Sending {1}</b> to Cyrivik <b>{2}<br>{3}", DateTime.Now.ToString(), DroppedFileInfo.Name, (CyrivikSpaceLite)Convert.ToInt32(cSpace), this.RadTextLog.Text.Replace("<html>", String.Empty));
-
-            // :: Create a task entry ::
-            var newTaskQueue = TaskQueue.AddOneLogEntry(CurrentUserIdentity.UserIdentifier, CurrentUserIdentity.UserFirstname, "Preparing to upload <b>" + DroppedFileInfo.Name + "</b> document");
-
-            this.RadTextQueueLog.Text = newTaskQueue.TaskDescription;
-            this.RadTextQueueLogPercentage.Text = "0% - Operation initializing please wait.";
-            this.RadProgressBarEnded.Visible = false;
-            this.RadTextQueueLogPercentage.Visible = true;
-
-            // The folder ID is passed as text because UploadObject takes the folder index as a
-            // string.
-            String FolderIndex = cFolderID.ToString();
-
-            // :: Start upload operation
-            APIAndHttpCore.Instance.UploadObject(CurrentUserIdentity.UserAccessToken,
-                                                 cSpace,
-                                                 cShareID,
-                                                 1,
-                                                 FolderIndex,
-                                                 (FileInfo)DroppedFileInfo,
-                                                 (@currentOpArg => this.InvokeEx(f =>
-                                                                                 {
-                                                                                     #region :: Upload if finished ::                                                
-
-                                                                                     var LogStatus = @currentOpArg.Status.ToString();
-
-                                                                                     if (@currentOpArg.Status == OperationExitStatus.Success)
-                                                                                     {
-                                                                                         this.StatusStripMain_ElementLabelStatus.Text = String.Format("<html>File <b>{0}</b> uploaded successfully.",
-                                                                                                                                                      @currentOpArg.UploadedFileSystemObject.DocumentFullname);
-                                                                                     }
-
-                                                                                     // :: It doesn’t matter even if we got error, completed operation needs to be removed
-                                                                                     RemoveTaskFromQueue(newTaskQueue.OID, LogStatus);
-                                                                                     #endregion
-                                                                                 })),
-                                                 (PercentageCompleted => this.InvokeEx(f => this.UpdateTaskProgress(newTaskQueue.OID, PercentageCompleted.Progress))));
-        }
-        #endregion
-
-
-        #region :: Download Object Load for actual varieties ::
-        private void DownloadObject(String CloudSpace, FileSystemObject CloudFSO, String LocalFolder, bool OpenAfterDownload)
-        {
-            // Path.GetFileName keeps only the last segment of title plus extension, so a title
-            // containing path separators cannot write outside LocalFolder. For example, title
-            // "a/b" with type "txt" becomes "b.txt".
-            string FileName = Path.Combine(LocalFolder, Path.GetFileName(CloudFSO.ObjectTitle + "." + CloudFSO.FileType));
-
-            this.RadTextLog.Text = String.Format("<html><i><color= Purple>{0}</i> <color= Orange>| Downloading {1}.{2} | Activiting Cyrivik code. Sending request this way..<br>{3}", DateTime.Now.ToString(),
-                                                     CloudFSO.ObjectTitle, CloudFSO.FileType,
-                                                     RadTextLog.Text.Replace("<html>", String.Empty));
-
-            // :: Add in queue..
-            var newTaskQueue = TaskQueue.AddOneLogEntry(CurrentUserIdentity.UserIdentifier, CurrentUserIdentity.UserFirstname, "Establishing the download stream for <b>" + CloudFSO.ObjectTitle + "</b> document");
-
-            // :: Fore front ::
-            RadTextQueueLog.Text = newTaskQueue.TaskDescription;
-            RadTextQueueLogPercentage.Text = "0% - Operation initializing please wait.";
-
-            // :: ########################################## ::
-            // :: Start Object download operation
-            // :: ########################################## ::
-            APIAndHttpCore.Instance.DownloadObject(CurrentUserIdentity.UserAccessToken, CloudSpace, (int)CloudFSO.ShareID, 1, CloudFSO.ObjectID, FileName ,
-
-                ((Result, TargetFolder, FileNameObtained) =>
-                this.InvokeEx(f =>
-                {
-                    #region :: Download success ::
-                    string LogStatus = Result.Status.ToString();
-
-                    if (Result.Status == OperationExitStatus.Success)
-                    {
-                        StatusStripMain_ElementLabelStatus.Text = $"<html>File <b>{Result.ObtainedFileSystemObject.ObjectTitle}.{Result.ObtainedFileSystemObject.FileType}</b> downloaded successfully.";
- 
-                        // :: Should I open after download? 
-                        if (OpenAfterDownload)
-                            OpenDownloadedFile(FileNameObtained);
-                    }
-
-                    // :: It doesn’t matter even if we got error, completed operation needs to be removed
-                    RemoveTaskFromQueue(newTaskQueue.OID, LogStatus);
-
-                    #endregion
-                })),
-
-                (PercentageCompleted => this.InvokeEx(f => this.UpdateTaskProgress(newTaskQueue.OID, PercentageCompleted.Progress)))
-
-                );
-        }
-        #endregion
-
-
-        #region :: Download folder, both as folder and as a ZIP format i.e. when downloading from lite app ::
-        private void DownloadFolder(FileSystemObject CyrivikFolderToDownload, String TargetLocalPath, Boolean ActRecursively)
-        {
-            // :: To download a folder, we require its object ID ::
-            var TargetDir = new DirectoryInfo(TargetLocalPath);
-
-            this.RadTextLog.Text = String.Format("<html><i><color= Purple>{0}</i> <color= Orange>| Downloading remote folder {1} into your <b>{2}</b>. Activiting Cyrivik code. Sending request this way..<br>{3}", DateTime.Now.ToString(),
-                                                 CyrivikFolderToDownload.ObjectTitle, TargetDir.Name, this.RadTextLog.Text.Replace("<html>", String.Empty));
-
-            // :: Add in queue..
-            var newTaskQueue = TaskQueue.AddOneLogEntry(CurrentUserIdentity.UserIdentifier, CurrentUserIdentity.UserFirstname, "Establishing the download stream for <b>" + CyrivikFolderToDownload.ObjectTitle + "</b> folder");
-
-            // :: Fore front ::
-            this.RadTextQueueLog.Text = newTaskQueue.TaskDescription;
-            this.RadTextQueueLogPercentage.Text = "0% - queued";
-
-            // This list collects the files of this one folder so their downloads start only after
-            // the whole listing has been walked.
-            var    ResponseList = new FileSystemObjectCollection();
-
-            APIAndHttpCore.Instance.ExploreTenant(CurrentUserIdentity.UserAccessToken ,
-                CyrivikFolderToDownload.Space,
-                CyrivikFolderToDownload.ShareID, 
-                Convert.ToInt32((OperationIdentifierTag)CyrivikFolderToDownload.OperationIdentifierTag),
-                CyrivikFolderToDownload.ObjectID,
-
-                false,
-
-                ((Result, GetEverything) =>
-                            this.InvokeEx(f =>
-                            {
-                                #region :: Folder exploration callback ::
-                                string LogStatus = Result.Status.ToString();
-
-                                if (Result.Status == OperationExitStatus.Success)
-                                {
-                                    // ResponseList is created once per DownloadFolder call and
-                                    // filled only here, so files from nested folders never end up
-                                    // in this list.
-                                    Result.FileSystemObjects.ForEach(oneFSO =>{
-                                        // :: If this is a file, put in a queue, when done, initiate download
-                                        if (oneFSO.ObjectType == FileSystemObjectType.File) ResponseList.Add(oneFSO);
-
-                                        // :: If this is a folder and recursive option is specified, explore it
-                                        else if (ActRecursively) DownloadFolder(oneFSO, TargetDir.FullName, ActRecursively: true);                                                                          
-                                    });
-
-                                    // :: Looks like we have everything in good working order let's fire of downloading files.
-                                    if (ResponseList.Count > 0)
-                                    {
-                                        foreach (var  oneFSO in ResponseList)
-                                        {
-                                            DownloadFile(oneFSO, TargetDir.FullName, false);
-                                        }
-                                    }
-
-                                    // This message appears once the file downloads have been
-                                    // started, before any of them complete; each DownloadFile call
-                                    // reports its own result.
-                                    StatusStripMain_ElementLabelStatus.Text = String.Format("<html>Folder <b>{0}</b> downloaded successfully.", CyrivikFolderToDownload.ObjectTitle);
-                                }
-
-                                // :: It doesn’t matter even if we got error, completed operation needs to be removed
-                                RemoveTaskFromQueue(newTaskQueue.OID, LogStatus);
-                                #endregion
-                            })),
-
-                // :: Notify progress
-                (PercentageCompleted => this.InvokeEx(f => this.UpdateTaskProgress(newTaskQueue.OID, PercentageCompleted.Progress)))
-
-                );
-        }
-        #endregion
-
-
         #region :: Refresh the child nodes of a folder node ::
-        private void RefreshFolderNode(RadTreeNode AttachNode)
+        private void RefreshFolderNode(RadTreeNode AttachNode, ListObjectOperationEventArg Result, TaskQueue newTaskQueue)
         {
             var oFSO = (FileSystemObject)AttachNode.Tag;
 
             // :: Add in queue..
-            var newTaskQueue = TaskQueue.AddOneLogEntry(CurrentUserIdentity.UserIdentifier, CurrentUserIdentity.UserFirstname, "Refreshing <b>" + oFSO.ObjectTitle + "</b> folder");
 
             // The node stays disabled until the callback re-enables it, which blocks a second
             // refresh of the same node while one is running. A failure still re-enables it.
             AttachNode.Enabled = false;
 
-            APIAndHttpCore.Instance.ExploreTenant(CurrentUserIdentity.UserAccessToken,
-                oFSO.Space,
-                (int)oFSO.ShareID,
-                1,
-                oFSO.ObjectID,
-
-                false,
-
-                ((Result, GetEverything) =>
                             this.InvokeEx(f =>
                             {
                                 string LogStatus = Result.Status.ToString();
@@ -412,6 +196,7 @@ namespace Cyrivik.Dropbox.Shared
                                         // previously loaded nodes remain.
                                         AttachNode.Nodes.Add(node);
                                     });
+                                    AttachNode.Expand();
 
                                     StatusStripMain_ElementLabelStatus.Text = "Refreshed.";
                                 }
@@ -432,32 +217,18 @@ namespace Cyrivik.Dropbox.Shared
                                 // the node is re-enabled.
                                 VirtualNodeClicker();
                                 AttachNode.Enabled = true;
-                            })),
-
-                null);
+                            });
         }
         #endregion
 
 
         #region :: Populate the child nodes of a target parent node ::
-        private void PopulateChildNodes(RadTreeNode theTargetParentNode)
+        private void PopulateChildNodes(RadTreeNode theTargetParentNode, ListObjectOperationEventArg Result, TaskQueue newTaskQueue)
         {
-            var oFSO = (FileSystemObject)theTargetParentNode.Tag;
-
             // :: Add in queue..
-            var newTaskQueue = TaskQueue.AddOneLogEntry(CurrentUserIdentity.UserIdentifier, CurrentUserIdentity.UserFirstname, "Exploring <b>" + oFSO.ObjectTitle + "</b> folder");
 
             theTargetParentNode.Enabled = false;
 
-            APIAndHttpCore.Instance.ExploreTenant(CurrentUserIdentity.UserAccessToken,
-                oFSO.Space,
-                (int)oFSO.ShareID,
-                1,
-                oFSO.ObjectID,
-
-                false,
-
-                ((Result, GetEverything) =>
                             this.InvokeEx(f =>
                             {
                                 var LogStatus = Result.Status.ToString();
@@ -497,9 +268,7 @@ namespace Cyrivik.Dropbox.Shared
 
                                 VirtualNodeClicker();
                                 theTargetParentNode.Enabled = true;
-                            })),
-
-                null);
+                            });
         }
         #endregion
     }

@@ -18,7 +18,6 @@ using Cyrivik.APICore.TypeSafeEnums;
 using Cyrivik.Dropbox.BaseForms;
 using Cyrivik.Dropbox.CommonLibrary;
 using Cyrivik.Dropbox.DialogBoxes;
-using Cyrivik.Dropbox.FolderContextMenuActions;
 using Cyrivik.Dropbox.HelpingExtensions;
 using Cyrivik.Dropbox.Support;
 using Telerik.WinControls;
@@ -43,83 +42,14 @@ namespace Cyrivik.Dropbox.Shared {
 
         //Controls
         private IContainer components = null;
-        private BindingSource gridFileObjectsBindingSource;
-        private BindingSource taskQueuesBindingSource;
-        private FlowLayoutPanel PanelFolderInfoLayout;
-        private FolderBrowserDialog FolderBrowserDialogMain;
-        private OpenFileDialog OpenFileDialogMain;
-        private SaveFileDialog SaveFileDialogMain;
-        private CommandBarSeparator StatusStripMain_CommandBarSeparator01;
-        private DocumentContainer PanelMainDock_DocumentContainer;
-        private DocumentTabStrip documentTabStrip1;
-        private DocumentTabStrip documentTabStrip2;
-        private DocumentTabStrip documentTabStrip3;
-        private DocumentWindow PanelMainDock_DocumentContainer_WindowInformation;
-        private DocumentWindow PanelMainDock_DocumentContainer_WindowQueues;
-        private DocumentWindow PanelMainDock_DocumentContainer_WindowTree;
-        private RadDock PanelMainDock;
-        private RadContextMenu RadContextMenuTreeFolder;
-        private RadContextMenu RadContextMenuTreeRoot;
-        private RadContextMenuManager RadContextMenuManagerMain;
-        private RadGridView GridFiles;
-        private RadGridView GridQueues;
-        private RadLabel LabelNav;
-        private RadLabel Label_Info_01;
-        private RadLabel Label_Info_02;
-        private RadLabel Label_Info_03;
-        private RadLabel Label_Info_04;
-        private RadLabel RadTextLog;
-        private RadLabelElement StatusStripMain_ElementLabelLogin;
-        private RadLabelElement StatusStripMain_ElementLabelSpring;
-        private RadLabelElement StatusStripMain_ElementLabelStatus;
-        private RadLabelElement StatusStripMain_ElementLabelTasksCount;
-        private RadMenu MenuFile;
-        private RadMenu MenuMain;
-        private RadMenuButtonItem MenuFile_ButtonItem_Delete;
-        private RadMenuButtonItem MenuFile_ButtonItem_Download;
-        private RadMenuHeaderItem RadContextMenuTreeFolder_Header01;
-        private RadMenuHeaderItem RadContextMenuTreeFolder_Header02;
-        private RadMenuHeaderItem RadContextMenuTreeRoot_Header01;
-        private RadMenuHeaderItem RadContextMenuTreeRoot_Header02;
-        private RadMenuItem MenuMain_ItemAbout;
-        private RadMenuItem MenuMain_ItemAbout_About;
-        private RadMenuItem MenuMain_ItemApplication;
-        private RadMenuItem MenuMain_ItemApplication_Exit;
-        private RadMenuItem MenuMain_ItemApplication_LogOff;
-        private RadMenuItem RadContextMenuTreeFolder_Add;
-        private RadMenuItem RadContextMenuTreeFolder_Delete;
-        private RadMenuItem RadContextMenuTreeFolder_Download;
-        private RadMenuItem RadContextMenuTreeFolder_Refresh;
-        private RadMenuItem RadContextMenuTreeFolder_Rename;
-        private RadMenuItem RadContextMenuTreeFolder_Shortcut;
-        private RadMenuItem RadContextMenuTreeFolder_Shortcut_Desktop;
-        private RadMenuItem RadContextMenuTreeFolder_Shortcut_SendTo;
-        private RadMenuItem RadContextMenuTreeFolder_Upload_File;
-        private RadMenuItem RadContextMenuTreeFolder_Upload_Folder;
-        private RadMenuItem RadContextMenuTreeRoot_Add;
-        private RadMenuItem RadContextMenuTreeRoot_Download;
-        private RadMenuItem RadContextMenuTreeRoot_Refresh;
-        private RadMenuItem RadContextMenuTreeRoot_Shortcut;
-        private RadMenuItem RadContextMenuTreeRoot_Shortcut_Desktop;
-        private RadMenuItem RadContextMenuTreeRoot_Shortcut_SendTo;
-        private RadMenuItem RadContextMenuTreeRoot_Upload_File;
-        private RadMenuItem RadContextMenuTreeRoot_Upload_Folder;
-        private RadPageView TabControl;
-        private RadPageViewPage TabControlPageLog;
-        private RadPageViewPage TabControlPageQueue;
-        private RadPanel PanelFSOControlGrid;
-        private RadPanel PanelFolderInfo;
-        private RadPanel PanelMain;
-        private RadSplitContainer PanelMainDock_SplitContainer01;
-        private RadStatusStrip StatusStripMain;
-        private RadTreeView TreeViewSpaces;
-        private RadLabel radLabel1;
 
         //Native
         [DllImport("user32.dll", EntryPoint = "SendMessage", CharSet = CharSet.Auto, SetLastError = true)]
         private static extern IntPtr SendMessage(IntPtr hwnd, uint Msg, IntPtr wParam, IntPtr lParam);
 
         //Properties
+        /// <summary>Set once the window closes, so a running folder download starts no further files.</summary>
+        public bool IsCanceled { get; private set; }
         #endregion
 
         #region "Constructor/Deconstructor Stuff"
@@ -147,6 +77,11 @@ namespace Cyrivik.Dropbox.Shared {
             this.InitializeStore();
             this.SetupUI();
             this.DoLoginRoutine(false);
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e) {
+            this.IsCanceled = true;
+            base.OnFormClosing(e);
         }
         #endregion
 
@@ -260,6 +195,7 @@ namespace Cyrivik.Dropbox.Shared {
 
         private void LoadCurrentWatches() {
             try {
+                MyFunctions.LoadWatchesInformation();
             }
             catch (Exception ex) {
                 DialogManager.ShowDialog(DialogTypeEnum.Warning, "Dropbox", @"Error initializing watches.", ex, this);
@@ -321,6 +257,7 @@ namespace Cyrivik.Dropbox.Shared {
             }
             Array.ForEach(Operands, Operand => {
                 //In this instance: file or folder to be uploaded
+                this.UploadDraggedItems(ArgsBits, new String[] { Operand });
             });
         }
 
@@ -419,6 +356,21 @@ namespace Cyrivik.Dropbox.Shared {
                    SpaceType == FileSystemType.Personal ? this.TreeViewSpaces.Nodes["My"] : this.TreeViewSpaces.Nodes["Shared"];
         }
 
+        /// <summary>The listed tree node of a folder (the space node for folder 0), or null when it isn't in the tree.</summary>
+        private RadTreeNode CurrentFolder(FileSystemType SpaceType, Int32 FolderID) {
+            RadTreeNode spaceNode = this.DetermineSpaceTypeNode(SpaceType);
+            if (FolderID <= 0) {
+                return spaceNode;
+            }
+            Func<IEnumerable<RadTreeNode>, RadTreeNode> findIn = null;
+            findIn = nodes => nodes.Select(n => n.Tag is FileSystemObject && (n.Tag as FileSystemObject).Id == FolderID ? n : findIn(n.Nodes)).FirstOrDefault(n => n != null);
+            return findIn(spaceNode.Nodes);
+        }
+
+        private void ShowInfoOnSpaces(long MaximumSpaceLimit, long CurrentSpaceUsed) {
+            this.radLabel1.Text = String.Format(new FileSizeFormatProvider(), "Space used: {0:fs} of {1:fs}", CurrentSpaceUsed, MaximumSpaceLimit);
+        }
+
         private Boolean CheckIfFileIsOkayForUpload(FileInfo DraggedFileInfo) {
             // Allowed extensions are stored as wildcard patterns such as "*.pdf", so the file's
             // extension gets a "*" prefix before the lookup. The match is case-sensitive, and a
@@ -476,12 +428,11 @@ namespace Cyrivik.Dropbox.Shared {
                 if (String.IsNullOrWhiteSpace(SessionLifetimeStuff.AllowedExtensionsPretty)) {
                     continue;
                 }
-                // The watcher observes the parent directory of the configured path, since
-                // GetDirectoryName strips the last segment. SynchronizingObject set to this form
-                // makes its events run on the UI thread.
+                // The watcher observes the configured folder itself. SynchronizingObject set to
+                // this form makes its events run on the UI thread.
                 FileSystemWatcher watcher = new FileSystemWatcher() {
                     SynchronizingObject = this,
-                    Path = Path.GetDirectoryName(watchEntity.LocalFolderPath),
+                    Path = watchEntity.LocalFolderPath,
                     NotifyFilter = NotifyFilters.FileName | NotifyFilters.Size | NotifyFilters.LastWrite
                 };
                 watcher.Created += LaunchPad.FileSystemWatcher_Created;
@@ -498,6 +449,8 @@ namespace Cyrivik.Dropbox.Shared {
             // the server list is fetched.
             Properties.Settings.Default.AllowedExtensionsPretty = SessionLifetimeStuff.AllowedExtensionsPretty = joinedExtensions;
             Properties.Settings.Default.Save();
+            // The watchers need the allowed extensions, which arrive after the login routine ran.
+            this.TouchWatches();
         }
         #endregion
 
@@ -526,6 +479,12 @@ namespace Cyrivik.Dropbox.Shared {
 
         private TaskQueue CreateTask(OperationType TaskType, String TaskDescription, Boolean SkipTheGrid = false) {
             TaskQueue nTQ = new TaskQueue(TaskType, TaskDescription);
+            // A task whose result arrived is finished and leaves the queue grid.
+            nTQ.PropertyChanged += (TaskSender, TaskChange) => {
+                if (TaskChange.PropertyName == "ResultBag") {
+                    this.RemoveTaskFromQueue(nTQ.OID, nTQ.Status);
+                }
+            };
             if (!SkipTheGrid) {
                 // New tasks go to the top of the grid. Listing tasks pass SkipTheGrid, so they are
                 // logged but never shown in the queue.
@@ -541,22 +500,22 @@ namespace Cyrivik.Dropbox.Shared {
             }
             // Looks up the task by ID; an unknown ID is ignored. SingleOrDefault throws if two
             // tasks share an ID.
-            if (this.TaskGridSource.SingleOrDefault(TQ => TQ.TaskID == TaskIdentifier) == null) {
+            if (this.TaskGridSource.SingleOrDefault(TQ => TQ.OID == TaskIdentifier) == null) {
                 return;
             }
-            this.TaskGridSource.SingleOrDefault(TQ => TQ.TaskID == TaskIdentifier).ProgressPercentage = ProgressValue;
+            this.TaskGridSource.SingleOrDefault(TQ => TQ.OID == TaskIdentifier).ProgressPercentage = ProgressValue;
         }
 
         private void RemoveTaskFromQueue(Guid TaskIdentifier, String Result) {
             if (this.TaskGridSource.Count <= 0) {
                 return;
             }
-            if (this.TaskGridSource.SingleOrDefault(TQ => TQ.TaskID == TaskIdentifier) == null) {
+            if (this.TaskGridSource.SingleOrDefault(TQ => TQ.OID == TaskIdentifier) == null) {
                 return;
             }
-            TaskQueue deleteCompleteTQ = this.TaskGridSource.SingleOrDefault(TQ => TQ.TaskID == TaskIdentifier);
+            TaskQueue deleteCompleteTQ = this.TaskGridSource.SingleOrDefault(TQ => TQ.OID == TaskIdentifier);
             this.PostToLog(String.Format(@"<color= Green><b>Ended a {0} task.</b> {1}, Status: <b>{2}</b>", deleteCompleteTQ.TaskType, deleteCompleteTQ.Description, Result));
-            this.TaskGridSource.Remove(this.TaskGridSource.SingleOrDefault(TQ => TQ.TaskID == TaskIdentifier));
+            this.TaskGridSource.Remove(this.TaskGridSource.SingleOrDefault(TQ => TQ.OID == TaskIdentifier));
         }
 
         private void RetrieveSubFolder(String cSpace, Int32 cShareID, Int32 cParentID, RadTreeNode AttachNode) {
@@ -567,10 +526,10 @@ namespace Cyrivik.Dropbox.Shared {
             // Listing tasks are kept off the grid. The task ID is then replaced by the one
             // returned from GetListing, which callbacks must use.
             TaskQueue newTaskQueue = this.CreateTask(OperationType.List, String.Format(@"Listing for <b>{0} folder</b>", AttachNode.Text), true);
-            newTaskQueue.TaskID = SessionLifetimeStuff.APICore.GetListing(cSpace, cShareID, cParentID, true, PercentageCompleted => {
+            newTaskQueue.TaskID = SessionLifetimeStuff.APICore.GetListing(cSpace, cShareID, cParentID, false, PercentageCompleted => {
                 this.InvokeEx(f => {
                 });
-            }, (sender, retrieveSubFolderResult) => { });
+            }, (sender, retrieveSubFolderResult) => this.RefreshFolderNode(AttachNode, sender, newTaskQueue));
         }
         #endregion
     }

@@ -18,5 +18,17 @@ namespace Cyrivik.Dropbox.Support
 
         public FileSystemType PairFileSystemType { get { return this._PairFileSystemType; } }
         public int PairFolderID { get { return this._PairFolderID; } }
+
+        /// <summary>Two pairs are the same lock when they name the same storage kind and folder.</summary>
+        public override bool Equals(object obj)
+        {
+            FolderMutexPairThingy other = obj as FolderMutexPairThingy;
+            return other != null && other._PairFileSystemType == this._PairFileSystemType && other._PairFolderID == this._PairFolderID;
+        }
+
+        public override int GetHashCode()
+        {
+            return (this._PairFileSystemType == null ? 0 : this._PairFileSystemType.GetHashCode()) ^ this._PairFolderID;
+        }
     }
 }

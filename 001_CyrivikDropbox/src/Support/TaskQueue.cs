@@ -1,3 +1,4 @@
+using Cyrivik.APICore.EventArguments;
 using Cyrivik.APICore.TypeSafeEnums;
 using System;
 using System.ComponentModel;
@@ -17,6 +18,10 @@ namespace Cyrivik.Dropbox.Support
         private int _ProgressPercentage;
         private string _ProgressText;
         private string _Status;
+        private OperationResult _ResultBag;
+        private int _ProcessedItems;
+        private int _TotalItems;
+        private long _TaskProcessedSize;
 
         public TaskQueue(OperationType ATaskType, string ADescription)
         {
@@ -90,6 +95,55 @@ namespace Cyrivik.Dropbox.Support
             }
         }
         public string Status { get { return _Status; } }
+
+        /// <summary>
+        /// The finished operation's result. Success completes the task; a failure shows its
+        /// message as the status.
+        /// </summary>
+        [Browsable(false)]
+        public OperationResult ResultBag
+        {
+            get { return _ResultBag; }
+            set
+            {
+                _ResultBag = value;
+                if (value.ExecutionSuccess)
+                {
+                    ProgressPercentage = 100;
+                }
+                else
+                {
+                    UpdateStatus(value.LastMessage);
+                }
+                OnPropertyChanged("ResultBag");
+            }
+        }
+
+        /// <summary>Gets / Sets how many items the task has in all; 0 while unknown.</summary>
+        [Browsable(false)]
+        public int TotalItems
+        {
+            get { return _TotalItems; }
+            set { _TotalItems = value; }
+        }
+
+        /// <summary>Gets / Sets the kilobytes processed so far.</summary>
+        [Browsable(false)]
+        public long TaskProcessedSize
+        {
+            get { return _TaskProcessedSize; }
+            set { _TaskProcessedSize = value; }
+        }
+
+        /// <summary>Counts one processed item; with a known total the progress follows the count.</summary>
+        public void IncrementProcessedItemsCount()
+        {
+            _ProcessedItems++;
+            if (_TotalItems > 0)
+            {
+                ProgressPercentage = (int)(_ProcessedItems * 100L / _TotalItems);
+            }
+        }
 
         private void OnPropertyChanged(string propertyName)
         {
