@@ -185,6 +185,9 @@ namespace Cyrivik.APICore
                 FileSystemType type = Space(space);
                 UseStore(who, s =>
                 {
+                    // A space the user doesn't have lists as empty at its root, as the server shows nothing there.
+                    if (parentId == 0 && !s.CanSee(type))
+                        return null;
                     Entry folder = s.FindFolder(type, parentId);
                     s.Require(folder, Store.Right.Read);
                     s.List(folder, "", recursive, result.FileSystemObjects);

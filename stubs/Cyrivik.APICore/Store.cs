@@ -327,13 +327,19 @@ namespace Cyrivik.APICore
                 changed = true;
         }
 
+        /// <summary>Whether the user has this space at all (guests only Shared; Personal only with a personal space).</summary>
+        public bool CanSee(FileSystemType space)
+        {
+            return !((user.IsGuest && space != FileSystemType.Shared) || (space == FileSystemType.Personal && !user.HasPersonalSpace));
+        }
+
         /// <summary>Bytes in the spaces the user can see.</summary>
         public long UsedBytes()
         {
             long used = 0;
             foreach (FileSystemType space in Spaces)
             {
-                if ((user.IsGuest && space != FileSystemType.Shared) || (space == FileSystemType.Personal && !user.HasPersonalSpace))
+                if (!CanSee(space))
                     continue;
                 DirectoryInfo dir = new DirectoryInfo(Disk(space, RootPath(space)));
                 if (dir.Exists)

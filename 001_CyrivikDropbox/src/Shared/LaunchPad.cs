@@ -20,6 +20,7 @@ using Cyrivik.Dropbox.CommonLibrary;
 using Cyrivik.Dropbox.DialogBoxes;
 using Cyrivik.Dropbox.HelpingExtensions;
 using Cyrivik.Dropbox.Support;
+using Cyrivik.Dropbox.WatchManager;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
@@ -438,6 +439,15 @@ namespace Cyrivik.Dropbox.Shared {
                 watcher.Created += LaunchPad.FileSystemWatcher_Created;
                 watcher.EnableRaisingEvents = true;
                 this.ListOfActiveFileWatchers.Add(watcher);
+            }
+        }
+
+        private void MenuMain_ItemApplication_ManageWatches_Click(object sender, EventArgs e) {
+            using (ManageWatches manageWatchesForm = new ManageWatches()) {
+                // Saved watches are started again at once.
+                if (manageWatchesForm.ShowDialog(this) == DialogResult.OK) {
+                    this.TouchWatches();
+                }
             }
         }
 

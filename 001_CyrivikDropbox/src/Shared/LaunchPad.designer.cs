@@ -38,6 +38,7 @@ namespace Cyrivik.Dropbox.Shared
             this.MenuMain_ItemApplication = new Telerik.WinControls.UI.RadMenuItem();
             this.MenuMain_ItemApplication_LogOff = new Telerik.WinControls.UI.RadMenuItem();
             this.MenuMain_ItemApplication_Exit = new Telerik.WinControls.UI.RadMenuItem();
+            this.MenuMain_ItemApplication_ManageWatches = new Telerik.WinControls.UI.RadMenuItem();
             this.MenuMain_ItemAbout = new Telerik.WinControls.UI.RadMenuItem();
             this.MenuMain_ItemAbout_About = new Telerik.WinControls.UI.RadMenuItem();
             this.PanelMain = new Telerik.WinControls.UI.RadPanel();
@@ -216,6 +217,7 @@ namespace Cyrivik.Dropbox.Shared
             this.MenuMain_ItemApplication.AccessibleName = "Dropbox";
             this.MenuMain_ItemApplication.Items.AddRange(new Telerik.WinControls.RadItem[] {
             this.MenuMain_ItemApplication_LogOff,
+            this.MenuMain_ItemApplication_ManageWatches,
             this.MenuMain_ItemApplication_Exit});
             this.MenuMain_ItemApplication.Name = "MenuMain_ItemApplication";
             this.MenuMain_ItemApplication.Text = "Dropbox";
@@ -230,6 +232,16 @@ namespace Cyrivik.Dropbox.Shared
             this.MenuMain_ItemApplication_LogOff.Text = "Log Off";
             this.MenuMain_ItemApplication_LogOff.Visibility = Telerik.WinControls.ElementVisibility.Visible;
             this.MenuMain_ItemApplication_LogOff.Click += new System.EventHandler(MenuMain_ItemApplication_Logout_Click);
+            // 
+            // MenuMain_ItemApplication_ManageWatches
+            // 
+            this.MenuMain_ItemApplication_ManageWatches.AccessibleDescription = "Manage Watches";
+            this.MenuMain_ItemApplication_ManageWatches.AccessibleName = "Manage Watches";
+            this.MenuMain_ItemApplication_ManageWatches.Image = Properties.Resources.Sync_01_24x24;
+            this.MenuMain_ItemApplication_ManageWatches.Name = "MenuMain_ItemApplication_ManageWatches";
+            this.MenuMain_ItemApplication_ManageWatches.Text = "Manage Watches";
+            this.MenuMain_ItemApplication_ManageWatches.Visibility = Telerik.WinControls.ElementVisibility.Visible;
+            this.MenuMain_ItemApplication_ManageWatches.Click += new System.EventHandler(this.MenuMain_ItemApplication_ManageWatches_Click);
             // 
             // MenuMain_ItemApplication_Exit
             // 
@@ -1152,6 +1164,7 @@ namespace Cyrivik.Dropbox.Shared
         internal Telerik.WinControls.UI.RadMenuItem MenuMain_ItemApplication;
         internal Telerik.WinControls.UI.RadMenuItem MenuMain_ItemApplication_LogOff;
         internal Telerik.WinControls.UI.RadMenuItem MenuMain_ItemApplication_Exit;
+        internal Telerik.WinControls.UI.RadMenuItem MenuMain_ItemApplication_ManageWatches;
         internal Telerik.WinControls.UI.RadMenuItem MenuMain_ItemAbout;
         internal Telerik.WinControls.UI.RadMenuItem MenuMain_ItemAbout_About;
         internal Telerik.WinControls.UI.RadPanel PanelMain;

@@ -1,0 +1,73 @@
+// Jobs 10 and 15: desktop shortcuts, watches.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Cyrivik.Dropbox.Support;
+using Cyrivik.Dropbox.WatchManager;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace Cyrivik.Dropbox.Tests
+{
+    public class ShortcutWatchTests : UiTest
+    {
+        // Job 10: a desktop shortcut for a space or a folder starts this program with /upload for it and is
+        // recorded in CreatedShortcuts.xml.
+        [Theory]
+        [InlineData("Company Space", "RadContextMenuTreeRoot_Shortcut_Desktop", "Company space at Cyrivik", "/upload [share=Company|folder=0|shareid=0]")]
+        [InlineData("Company Space/Reports", "RadContextMenuTreeFolder_Shortcut_Desktop", "Reports folder at Cyrivik", "/upload [share=Company|folder=1|shareid=0]")]
+        public void DesktopShortcut_IsWrittenAndRecorded(string node, string item, string name, string arguments)
+        {
+            var pad = SignIn("demo");
+            Ui.Menu(pad, node, item);
+            string link = File.ReadAllText(Path.Combine(Desktop, name + ".lnk"));
+            Assert.Contains(arguments, link);
+            Assert.Contains("Cyrivik.Dropbox", link);
+            Assert.Contains(name + ".lnk", File.ReadAllText(Path.Combine(Isolated, "CreatedShortcuts.xml")));
+            Assert.Empty(Boxes);
+        }
+
+        // Job 15: Manage Watches adds a watch through NewWatch (local folder + remote folder), Save writes
+        // WatchStorage.xml, and the watch starts a FileSystemWatcher on the local folder.
+        [Fact]
+        public void ManageWatches_AddSave_StartsWatching()
+        {
+            File.Delete(Path.Combine(Isolated, "WatchStorage.xml"));
+            var pad = SignIn("demo");
+            Answer.Next<ManageWatches>(manage =>
+            {
+                Func<NewWatch, string, RadTreeView> tree = (add, name) => Ui.Get<RadTreeView>(add, name);
+                Answer.Next<NewWatch>(add =>
+                {
+                    tree(add, "TreeViewLocal").SelectedNode = tree(add, "TreeViewLocal").Nodes.SelectMany(n => n.Nodes).First(n => n.Text == "Desktop");
+                    tree(add, "TreeViewSpaces").SelectedNode = tree(add, "TreeViewSpaces").Nodes["Company"].Nodes.First(n => n.Text == "Reports");
+                    Ui.Find<RadButton>(add, "ButtonAccept").PerformClick();
+                }, add => tree(add, "TreeViewSpaces").Nodes["Company"].Nodes.Any(n => n.Text == "Reports"));
+                Ui.Find<RadButton>(manage, "ButtonWatchAdd").PerformClick();
+                Ui.Find<RadButton>(manage, "ButtonAccept").PerformClick();
+            });
+            pad.MenuMain_ItemApplication_ManageWatches.PerformClick();
+            string saved = File.ReadAllText(Path.Combine(Isolated, "WatchStorage.xml"));
+            Assert.Contains("<CyrivikFolderID>1</CyrivikFolderID>", saved);
+            Assert.Contains("<LocalFolderPath>" + Desktop + "</LocalFolderPath>", saved);
+            Assert.Equal(Desktop, Ui.Get<List<FileSystemWatcher>>(pad, "ListOfActiveFileWatchers").Single().Path);
+            Assert.Empty(Boxes);
+        }
+
+        // Job 15 rule: saved watches come back at sign-in, and only existing local folders are watched.
+        [Fact]
+        public void SavedWatches_AreLoadedAtSignIn()
+        {
+            SessionLifetimeStuff.CurrentWatchSet = new WatchSetEntities();
+            var items = new RadListControl().Items;
+            string watched = LocalFolder("Watched");
+            foreach (string local in new[] { watched, "/nonexistent/folder" })
+                items.Add(new DescriptionTextListDataItem { Text = "Company Space / Reports", DescriptionText = local, Value = Guid.NewGuid(), Tag = 1 });
+            MyFunctions.SaveWatchesInformation(items);
+            var pad = SignIn("demo");
+            Assert.Equal(new[] { watched, "/nonexistent/folder" }, SessionLifetimeStuff.CurrentWatchSet.Select(w => w.LocalFolderPath));
+            Assert.Equal(watched, Ui.Get<List<FileSystemWatcher>>(pad, "ListOfActiveFileWatchers").Single().Path);
+        }
+    }
+}

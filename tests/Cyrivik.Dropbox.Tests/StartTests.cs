@@ -1,0 +1,94 @@
+// Jobs 1, 2 and 12: start, sign in / log off, /uninstall; LoginForm's refusals.
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Cyrivik.Dropbox.Shared;
+using Xunit;
+
+namespace Cyrivik.Dropbox.Tests
+{
+    public class StartTests : UiTest
+    {
+        // Job 1: Main runs LaunchPad as the main form; the sign-in window comes first; Cancel ends the program.
+        [Fact]
+        public void Start_AsksToSignInFirst_AndCancelEndsTheProgram()
+        {
+            Ui.UseWinFormsContext();
+            Form owner = null;
+            Answer.Next<LoginForm>(f => { owner = f.Owner; f.Close(); });
+            Answer.Next<LaunchPad>(f => f.Close());   // only used if Cancel left the main window open
+            Ui.Call(typeof(Program), "Main", (object)new string[0]);
+            Assert.IsType<LaunchPad>(owner);
+            Assert.Equal(1, Answer.Pending);
+        }
+
+        // Job 2: the status bar names the user; guests see only Shared, users without a personal space no My Space.
+        [Theory]
+        [InlineData("demo", "Demo User (demo) @ UTC", "Company Space|My Space|Shared Space")]
+        [InlineData("guest", "Guest Visitor (guest) @ UTC", "Shared Space")]
+        [InlineData("nopersonal", "No Personal (nopersonal) @ UTC", "Company Space|Shared Space")]
+        public void SignIn_ShowsTheUserAndTheirSpaces(string user, string login, string spaces)
+        {
+            var pad = SignIn(user);
+            Assert.Equal("Login: " + login, Ui.Plain(pad.StatusStripMain_ElementLabelLogin.Text));
+            Assert.Equal(spaces, string.Join("|", pad.TreeViewSpaces.Nodes.Where(n => n.Visible).Select(n => n.Text)));
+            Assert.Empty(Boxes);
+        }
+
+        // Job 2: remembered credentials sign in without asking; Log Off asks again and signs in the other user.
+        [Fact]
+        public void RememberedUser_SignsInAtOnce_AndLogOffAsksAgain()
+        {
+            FreshStore();
+            Ui.UseWinFormsContext();
+            var login = new LoginForm(true);
+            login.Show();
+            Ui.SignIn(login, "demo", "demo", remember: true);
+
+            Answer.Next<LoginForm>(f => f.Close(), f => f.DialogResult == DialogResult.None);   // only if it asks
+            Answer.Next<NewVersionAvailable>(f => f.Close());
+            var pad = new LaunchPad();
+            pad.Show();
+            Pump.Until(() => Answer.Pending == 1 && Ui.Idle(pad));
+            Assert.Contains("(demo)", pad.StatusStripMain_ElementLabelLogin.Text);
+
+            Answer.Clear();
+            Answer.Next<LoginForm>(f => Ui.SignIn(f, "nopersonal", "nopersonal"));
+            Answer.Next<NewVersionAvailable>(f => f.Close());
+            pad.MenuMain_ItemApplication_LogOff.PerformClick();
+            Pump.Until(() => Answer.Pending == 0 && Ui.Idle(pad));
+            Assert.Contains("(nopersonal)", pad.StatusStripMain_ElementLabelLogin.Text);
+            Assert.False(Ui.Node(pad, "My Space").Visible);
+        }
+
+        // LoginForm rule: a refused sign-in keeps the window open with the reason.
+        [Theory]
+        [InlineData("demo", "wrong", "Invalid user name or password.")]
+        [InlineData("", "demo", "Please enter your user name and password.")]
+        [InlineData("demo", "", "Please enter your user name and password.")]
+        public void SignIn_Refused_KeepsTheWindowWithTheReason(string user, string password, string reason)
+        {
+            Ui.UseWinFormsContext();
+            var login = new LoginForm(true);
+            login.Show();
+            Ui.SignIn(login, user, password);
+            Assert.Equal(reason, login.Message);
+            Assert.True(login.Visible);
+        }
+
+        // Job 12: /uninstall=<code> hands the code to msiexec (missing here: the error path) and ends without a window.
+        [Fact]
+        public void Uninstall_EndsWithoutAnyWindow()
+        {
+            Answer.Next<LoginForm>(f => f.Close());   // only used if the program started its UI
+            var output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try { Ui.Call(typeof(Program), "Main", (object)new[] { "/uninstall={5C1A2B3D-0000-4000-8000-000000000001}" }); }
+            finally { Console.SetOut(console); }
+            Assert.Contains("Error un-installing", output.ToString());
+            Assert.Equal(1, Answer.Pending);
+        }
+    }
+}
