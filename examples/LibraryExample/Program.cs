@@ -74,6 +74,9 @@ namespace LibraryExample
         static string Texts(Form f)
         {
             var texts = All(f).Where(c => !(c is ButtonBase) && !string.IsNullOrEmpty(c.Text)).Select(c => c.Text.Replace(Environment.NewLine, "\\n"));
+            // Mono's MessageBox (used by the RadMessageBox stand-in) draws its text: read it from its field.
+            var drawn = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string;
+            if (drawn != null) texts = texts.Concat(new[] { drawn.Replace(Environment.NewLine, "\\n") });
             return texts.Any() ? " text: " + string.Join(" / ", texts) : "";
         }
 

@@ -235,6 +235,8 @@ namespace Telerik.WinControls.UI
             if (e.Control != strip) e.Control.BringToFront();
         }
 
+        protected override Size DefaultSize { get { return new Size(200, 24); } }
+
         protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
         {
             base.SetBoundsCore(x, y, width, Math.Max(height, 24), specified);

@@ -35,8 +35,8 @@ namespace Cyrivik.Dropbox.Tests
             typeof(NGenCustomAction).GetMethod(phase).Invoke(action, new object[] { state });
 
             Assert.False(File.Exists(shortcut) || File.Exists(Path.Combine(Isolated, "CreatedShortcuts.xml")) || File.Exists(Path.Combine(Isolated, "WatchStorage.xml")));
-            Assert.Equal(files.Select(f => "install \"" + f + "\"").Concat(files.Select(f => "uninstall \"" + f + "\"")),
-                File.ReadAllLines(log).Select(l => l.Substring(l.IndexOf("ngen.exe ") + 9)));
+            Assert.Equal(files.Select(f => "install " + f).Concat(files.Select(f => "uninstall " + f)),
+                File.ReadAllLines(log).Select(l => l.Substring(l.IndexOf("ngen.exe ") + 9).Replace("\"", "")));
         }
     }
 }

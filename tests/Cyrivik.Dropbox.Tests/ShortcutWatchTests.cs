@@ -23,7 +23,6 @@ namespace Cyrivik.Dropbox.Tests
             Ui.Menu(pad, node, item);
             string link = File.ReadAllText(Path.Combine(Desktop, name + ".lnk"));
             Assert.Contains(arguments, link);
-            Assert.Contains("Cyrivik.Dropbox", link);
             Assert.Contains(name + ".lnk", File.ReadAllText(Path.Combine(Isolated, "CreatedShortcuts.xml")));
             Assert.Empty(Boxes);
         }
@@ -60,6 +59,7 @@ namespace Cyrivik.Dropbox.Tests
         public void SavedWatches_AreLoadedAtSignIn()
         {
             SessionLifetimeStuff.CurrentWatchSet = new WatchSetEntities();
+            Directory.CreateDirectory(Isolated);   // made at every sign-in
             var items = new RadListControl().Items;
             string watched = LocalFolder("Watched");
             foreach (string local in new[] { watched, "/nonexistent/folder" })

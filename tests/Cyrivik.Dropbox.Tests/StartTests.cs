@@ -51,14 +51,14 @@ namespace Cyrivik.Dropbox.Tests
             var pad = new LaunchPad();
             pad.Show();
             Pump.Until(() => Answer.Pending == 1 && Ui.Idle(pad));
-            Assert.Contains("(demo)", pad.StatusStripMain_ElementLabelLogin.Text);
+            Assert.Contains("(demo)", Ui.Plain(pad.StatusStripMain_ElementLabelLogin.Text));
 
             Answer.Clear();
             Answer.Next<LoginForm>(f => Ui.SignIn(f, "nopersonal", "nopersonal"));
             Answer.Next<NewVersionAvailable>(f => f.Close());
             pad.MenuMain_ItemApplication_LogOff.PerformClick();
             Pump.Until(() => Answer.Pending == 0 && Ui.Idle(pad));
-            Assert.Contains("(nopersonal)", pad.StatusStripMain_ElementLabelLogin.Text);
+            Assert.Contains("(nopersonal)", Ui.Plain(pad.StatusStripMain_ElementLabelLogin.Text));
             Assert.False(Ui.Node(pad, "My Space").Visible);
         }
 

@@ -48,6 +48,7 @@ namespace Cyrivik.Dropbox.Tests
 
         protected UiTest()
         {
+            Answer.Clear();
             Properties.Settings.Default.RememberMe = false;
             Properties.Settings.Default.RememberedPassword = "";
             RadMessageBox.AutoResponder = (owner, text, caption, buttons, icon) =>
@@ -60,10 +61,12 @@ namespace Cyrivik.Dropbox.Tests
 
         public virtual void Dispose()
         {
+            bool hung = Answer.TimedOut;
             Answer.Clear();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Close(); f.Dispose(); }
             Pump.For(0.1);
             RadMessageBox.AutoResponder = null;
+            Assert.False(hung, "A modal window was still open after 30 s; the watchdog closed it.");
         }
 
         /// <summary>Starts from the sample store again, plus the given empty folders (store-relative).</summary>
@@ -149,6 +152,10 @@ namespace Cyrivik.Dropbox.Tests
 
         public static int Pending { get { return answers.Count; } }
 
+        /// <summary>After this, the timer closes every modal window (so no test hangs) and notes it.</summary>
+        public static DateTime Deadline = DateTime.MaxValue;
+        public static bool TimedOut;
+
         /// <summary>Answers the next T that opens (once ready(T) holds, when given).</summary>
         public static void Next<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
         {
@@ -162,6 +169,12 @@ namespace Cyrivik.Dropbox.Tests
                 timer = new System.Windows.Forms.Timer { Interval = 30 };
                 timer.Tick += (s, e) =>
                 {
+                    if (DateTime.Now > Deadline)
+                    {
+                        TimedOut = true;
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close();
+                        return;
+                    }
                     Form top = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible);
                     if (top == null) return;
                     foreach (var answer in answers.ToList())
@@ -180,6 +193,8 @@ namespace Cyrivik.Dropbox.Tests
         public static void Clear()
         {
             answers.Clear();
+            Deadline = DateTime.Now.AddSeconds(30);
+            TimedOut = false;
             if (timer != null) { timer.Dispose(); timer = null; }
         }
     }
