@@ -54,6 +54,7 @@ namespace Cyrivik.Dropbox.Tests
             RadMessageBox.AutoResponder = (owner, text, caption, buttons, icon) =>
             {
                 Boxes.Add(text);
+                if (Boxes.Count > 20) Answer.Abort();   // a box in a loop
                 if (buttons != MessageBoxButtons.YesNo) return DialogResult.OK;
                 return Questions.Count > 0 ? Questions.Dequeue() : DialogResult.No;
             };
@@ -66,7 +67,7 @@ namespace Cyrivik.Dropbox.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Close(); f.Dispose(); }
             Pump.For(0.1);
             RadMessageBox.AutoResponder = null;
-            Assert.False(hung, "A modal window was still open after 30 s; the watchdog closed it.");
+            Assert.False(hung, "A modal window stayed open 30 s, or message boxes came in a loop; the watchdog closed it.");
         }
 
         /// <summary>Starts from the sample store again, plus the given empty folders (store-relative).</summary>
@@ -169,12 +170,7 @@ namespace Cyrivik.Dropbox.Tests
                 timer = new System.Windows.Forms.Timer { Interval = 30 };
                 timer.Tick += (s, e) =>
                 {
-                    if (DateTime.Now > Deadline)
-                    {
-                        TimedOut = true;
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close();
-                        return;
-                    }
+                    if (DateTime.Now > Deadline) { Abort(); return; }
                     Form top = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible);
                     if (top == null) return;
                     foreach (var answer in answers.ToList())
@@ -188,6 +184,13 @@ namespace Cyrivik.Dropbox.Tests
                 };
                 timer.Start();
             }
+        }
+
+        /// <summary>Closes every modal window (ending their loops) and notes that the test hung.</summary>
+        public static void Abort()
+        {
+            TimedOut = true;
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close();
         }
 
         public static void Clear()

@@ -939,6 +939,7 @@ namespace Cyrivik.Dropbox.Shared
             {
             }, (result) =>
             {
+                newTaskQueue.ResultBag = result;
                 VersionInformation info = result.ExecutionSuccess ? result.Data[0] as VersionInformation : null;
                 if (info != null && info.UpgradeAvailable)
                     using (NewVersionAvailable f = new NewVersionAvailable(info.ReleaseLink, info.ReleaseNotes))
@@ -956,6 +957,7 @@ namespace Cyrivik.Dropbox.Shared
             {
             }, (result) =>
             {
+                newTaskQueue.ResultBag = result;
                 if (result.ExecutionSuccess)
                 {
                     // The server may return the list either as one comma-separated string or as
