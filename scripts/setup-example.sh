@@ -7,4 +7,3 @@ cd "$(dirname "$0")/.."
 dotnet build examples/SetupExample -nologo -v q -clp:ErrorsOnly && dotnet build stubs/ngen -nologo -v q -clp:ErrorsOnly || exit 1
 install_ngen_standin
 (cd "$WORK" && mono "$OLDPWD/examples/SetupExample/bin/Debug/net48/SetupExample.exe")
-echo "--- ngen stand-in log ($NGEN_STANDIN_LOG):"; cat "$NGEN_STANDIN_LOG"
