@@ -29,7 +29,14 @@ namespace Telerik.WinControls
             Children = new RadElementCollection(this);
         }
 
-        public string Name { get; set; }
+        private string name;
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; OnChanged(); }
+        }
+
         public object Tag { get; set; }
 
         public virtual string Text
@@ -247,6 +254,7 @@ namespace Telerik.WinControls
     internal static class HtmlText
     {
         private static readonly Regex LineBreak = new Regex(@"<br\s*/?\s*>", RegexOptions.IgnoreCase);
+        private static readonly Regex CutTag = new Regex(@"^[A-Za-z]*(=\s*[A-Za-z#0-9]*)?\s*/?>");
         private static readonly Regex Tag = new Regex(
             @"</?\s*(html|b|i|u|s|strike|color|size|font|span|p|a|sub|sup|img|param)\b[^>]*>",
             RegexOptions.IgnoreCase);
@@ -254,8 +262,10 @@ namespace Telerik.WinControls
         public static string ToPlain(string markup)
         {
             if (string.IsNullOrEmpty(markup)) return string.Empty;
-            if (markup.IndexOf('<') < 0 && markup.IndexOf('&') < 0) return markup;
-            string s = LineBreak.Replace(markup, "\n");
+            if (markup.IndexOfAny(new[] { '<', '>', '&' }) < 0) return markup;
+            // A tag cut in two (e.g. a log trimmed from the front to "olor= Red>...") loses its tail too.
+            string s = CutTag.Replace(markup, string.Empty, 1);
+            s = LineBreak.Replace(s, "\n");
             s = Tag.Replace(s, string.Empty);
             return s.Replace("&lt;", "<").Replace("&gt;", ">").Replace("&nbsp;", " ").Replace("&amp;", "&");
         }
