@@ -112,7 +112,7 @@ namespace Cyrivik.Dropbox.WatchManager
         private void RetrieveSubFolder(string cSpace, Int32 cShareID, Int32 cParentID, RadTreeNode AttachNode)
         {
             // The node is disabled and emptied before the request goes out, so children from an
-            // earlier listing never mix with the new ones. Nothing in this method enables it
+            // earlier listing never mix with the new ones. The listing's callback enables it
             // again.
             AttachNode.Enabled = false;
             AttachNode.Nodes.Clear();
@@ -121,6 +121,7 @@ namespace Cyrivik.Dropbox.WatchManager
                 delegate(ListObjectOperationEventArg Result, bool GetEverything)
                     {
                         this.InvokeEx(f => {
+                            AttachNode.Enabled = true;
                             if (Result.Status == OperationExitStatus.Success)
                             {
                                 // Runs on the UI thread through InvokeEx because the listing
@@ -175,6 +176,7 @@ namespace Cyrivik.Dropbox.WatchManager
                 delegate(ListObjectOperationEventArg Result, bool GetEverything)
                     {
                         this.InvokeEx(f => {
+                            theTargetParentNode.Enabled = true;
                             if (Result.Status == OperationExitStatus.Success)
                             {
                                 Result.FileSystemObjects.ForEach(delegate(FileSystemObject oneFSO)
