@@ -7,6 +7,9 @@ cd "$(dirname "$0")/.."
 dotnet build Cyrivik.Dropbox.sln -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 install_ngen_standin
 out="$WORK/test-output.txt"
+# Mono's file dialogs keep their settings in $HOME: the tests get a home of their own.
+export DOTNET_CLI_HOME="${DOTNET_CLI_HOME:-$HOME}" NUGET_PACKAGES="${NUGET_PACKAGES:-$HOME/.nuget/packages}" HOME="$WORK/home"
+mkdir -p "$HOME"
 xvfb-run -a -s "-screen 0 1280x800x24" dotnet test tests/Cyrivik.Dropbox.Tests --no-build -nologo 2>&1 | tee "$out"
 passed=$(grep -oE 'Passed: +[0-9]+' "$out" | grep -oE '[0-9]+' | tail -1)
 failed=$(grep -oE 'Failed: +[0-9]+' "$out" | grep -oE '[0-9]+' | tail -1)

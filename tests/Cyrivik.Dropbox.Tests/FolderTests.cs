@@ -2,7 +2,6 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Cyrivik.APICore.Objects;
 using Cyrivik.Dropbox.DialogBoxes;
 using Xunit;
 

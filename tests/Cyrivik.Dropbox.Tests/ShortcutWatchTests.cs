@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Cyrivik.Dropbox.Support;
 using Cyrivik.Dropbox.WatchManager;
 using Telerik.WinControls.UI;
@@ -42,6 +43,7 @@ namespace Cyrivik.Dropbox.Tests
                     tree(add, "TreeViewLocal").SelectedNode = tree(add, "TreeViewLocal").Nodes.SelectMany(n => n.Nodes).First(n => n.Text == "Desktop");
                     tree(add, "TreeViewSpaces").SelectedNode = tree(add, "TreeViewSpaces").Nodes["Company"].Nodes.First(n => n.Text == "Reports");
                     Ui.Find<RadButton>(add, "ButtonAccept").PerformClick();
+                    if (add.DialogResult == DialogResult.None) add.Close();   // not accepted: the asserts below tell
                 }, add => tree(add, "TreeViewSpaces").Nodes["Company"].Nodes.Any(n => n.Text == "Reports"));
                 Ui.Find<RadButton>(manage, "ButtonWatchAdd").PerformClick();
                 Ui.Find<RadButton>(manage, "ButtonAccept").PerformClick();

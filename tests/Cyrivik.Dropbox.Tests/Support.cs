@@ -29,13 +29,23 @@ namespace Cyrivik.Dropbox.Tests
         public static string Desktop { get { return Path.Combine(Sandbox, "Desktop"); } }
         public static string Isolated { get { return Path.Combine(Sandbox, "config", "Cyrivik", "IsolatedData"); } }
 
-        /// <summary>Message boxes shown during the test (caption and text).</summary>
+        /// <summary>Texts of the message boxes shown during the test (RadMessageBox's hook answers them).</summary>
         protected readonly List<string> Boxes = new List<string>();
         /// <summary>Answers for the next Yes/No questions, in order (unqueued questions get No).</summary>
         protected readonly Queue<DialogResult> Questions = new Queue<DialogResult>();
 
+        [System.Runtime.InteropServices.DllImport("libX11")] private static extern IntPtr XOpenDisplay(string name);
+        [System.Runtime.InteropServices.DllImport("libX11")] private static extern int XCloseDisplay(IntPtr display);
+
         private static string MakeSandbox()
         {
+            // A display opened right at Xvfb's start can fail, and WinForms would then fail for good.
+            for (int i = 0; i < 50; i++)
+            {
+                IntPtr display = XOpenDisplay(null);
+                if (display != IntPtr.Zero) { XCloseDisplay(display); break; }
+                Thread.Sleep(100);
+            }
             string root = Path.Combine(Path.GetTempPath(), "cyrivik-tests-" + Guid.NewGuid().ToString("N").Substring(0, 8));
             foreach (var v in new[] { "XDG_CONFIG_HOME=config", "XDG_DATA_HOME=data", "XDG_DESKTOP_DIR=Desktop", "MONO_REGISTRY_PATH=registry" })
             {
@@ -48,6 +58,7 @@ namespace Cyrivik.Dropbox.Tests
 
         protected UiTest()
         {
+            Directory.CreateDirectory(Desktop);   // first use of Sandbox: sets the variables before anything reads them
             Answer.Clear();
             Properties.Settings.Default.RememberMe = false;
             Properties.Settings.Default.RememberedPassword = "";
@@ -63,11 +74,13 @@ namespace Cyrivik.Dropbox.Tests
         public virtual void Dispose()
         {
             bool hung = Answer.TimedOut;
+            Exception failed = Answer.Errors.FirstOrDefault();
             Answer.Clear();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Close(); f.Dispose(); }
             Pump.For(0.1);
             RadMessageBox.AutoResponder = null;
-            Assert.False(hung, "A modal window stayed open 30 s, or message boxes came in a loop; the watchdog closed it.");
+            if (failed != null) throw new Exception("Answering a window failed: " + failed.Message, failed);
+            Assert.False(hung, "A modal window stayed open 15 s, or message boxes came in a loop; the watchdog closed it.");
         }
 
         /// <summary>Starts from the sample store again, plus the given empty folders (store-relative).</summary>
@@ -144,7 +157,8 @@ namespace Cyrivik.Dropbox.Tests
 
     /// <summary>
     /// Answers windows when they open: a WinForms timer (its ticks also run inside modal loops)
-    /// hands the topmost visible form to the first waiting answer of its type, once.
+    /// hands the topmost visible form to the first waiting answer of its type, once. The answer
+    /// may open further modal windows, answered the same way.
     /// </summary>
     internal static class Answer
     {
@@ -156,6 +170,7 @@ namespace Cyrivik.Dropbox.Tests
         /// <summary>After this, the timer closes every modal window (so no test hangs) and notes it.</summary>
         public static DateTime Deadline = DateTime.MaxValue;
         public static bool TimedOut;
+        public static readonly List<Exception> Errors = new List<Exception>();
 
         /// <summary>Answers the next T that opens (once ready(T) holds, when given).</summary>
         public static void Next<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
@@ -177,8 +192,12 @@ namespace Cyrivik.Dropbox.Tests
                     {
                         Action act = answer(top);
                         if (act == null) continue;
-                        answers.Remove(answer);   // before acting: the act may open a modal window
-                        act();
+                        answers.Remove(answer);
+                        top.BeginInvoke((Action)(() =>   // not in the tick: Mono holds a timer's ticks while one runs
+                        {
+                            try { act(); }
+                            catch (Exception e) { Errors.Add(e); Abort(); }
+                        }));
                         return;
                     }
                 };
@@ -196,8 +215,9 @@ namespace Cyrivik.Dropbox.Tests
         public static void Clear()
         {
             answers.Clear();
-            Deadline = DateTime.Now.AddSeconds(30);
+            Deadline = DateTime.Now.AddSeconds(15);
             TimedOut = false;
+            Errors.Clear();
             if (timer != null) { timer.Dispose(); timer = null; }
         }
     }
@@ -241,7 +261,7 @@ namespace Cyrivik.Dropbox.Tests
             catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
         }
 
-        /// <summary>No folder lock is held and no tree node is waiting for its listing.</summary>
+        /// <summary>No folder lock is held and no space node is waiting for its listing.</summary>
         public static bool Idle(LaunchPad pad)
         {
             var locks = (System.Collections.ICollection)typeof(LaunchPad).GetField("FolderRefreshMonitor", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);

@@ -121,7 +121,7 @@ namespace Cyrivik.Dropbox.Shared {
             if (!this.AttemptLogin(AutoLoginSkip)) {
                 // A cancelled or failed login closes the main form; nothing later in the routine
                 // runs.
-                this.Close();
+                this.BeginInvoke(new MethodInvoker(this.Close));
                 return;
             }
 
