@@ -301,9 +301,7 @@ namespace Cyrivik.Dropbox.Shared
                 {
                     // After a successful upload, the folder that received the file is listed
                     // again, so the new file appears.
-                    FileSystemType UploadedSpace = ((FileSystemObject)result.Data[0]).FileSystemType;
-                    if (this.CurrentFolder(UploadedSpace, cParentID) != null)
-                        RetrieveFolderMutexCheck(UploadedSpace, cParentID, cShareID, this.CurrentFolder(UploadedSpace, cParentID));
+                    this.ListCurrentFolderAgain(((FileSystemObject)result.Data[0]).FileSystemType, cParentID, cShareID);
                 }
                 else
                 {

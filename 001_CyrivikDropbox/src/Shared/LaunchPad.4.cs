@@ -140,8 +140,7 @@ namespace Cyrivik.Dropbox.Shared
 
                                                                            #endregion
                                                                            // The folder that received the new folder is listed again.
-                                                                           if (this.CurrentFolder(FileSystemType.GetFileSystemType(cSpace), cFolderID) != null)
-                                                                               RetrieveFolderMutexCheck(FileSystemType.GetFileSystemType(cSpace), cFolderID, cShareID, this.CurrentFolder(FileSystemType.GetFileSystemType(cSpace), cFolderID));
+                                                                           this.ListCurrentFolderAgain(FileSystemType.GetFileSystemType(cSpace), cFolderID, cShareID);
                                                                        }
                                                                        #endregion
 

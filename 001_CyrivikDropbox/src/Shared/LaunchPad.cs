@@ -368,6 +368,14 @@ namespace Cyrivik.Dropbox.Shared {
             return findIn(spaceNode.Nodes);
         }
 
+        /// <summary>Lists a folder again after an upload into it, when the tree shows it.</summary>
+        private void ListCurrentFolderAgain(FileSystemType SpaceType, Int32 FolderID, Int32 ShareID) {
+            RadTreeNode folderNode = this.CurrentFolder(SpaceType, FolderID);
+            if (folderNode != null) {
+                this.RetrieveFolderMutexCheck(SpaceType, FolderID, ShareID, folderNode);
+            }
+        }
+
         private void ShowInfoOnSpaces(long MaximumSpaceLimit, long CurrentSpaceUsed) {
             this.radLabel1.Text = String.Format(new FileSizeFormatProvider(), "Space used: {0:fs} of {1:fs}", CurrentSpaceUsed, MaximumSpaceLimit);
         }
