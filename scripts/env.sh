@@ -6,9 +6,9 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command
 fi
 export WORK="${WORK:-$(mktemp -d)}"
 export MONO_IOMAP=all
-export XDG_CONFIG_HOME="$WORK/config" XDG_DESKTOP_DIR="$WORK/desktop" MONO_REGISTRY_PATH="$WORK/registry"
+export XDG_CONFIG_HOME="$WORK/config" XDG_DATA_HOME="$WORK/data" XDG_DESKTOP_DIR="$WORK/desktop" MONO_REGISTRY_PATH="$WORK/registry"
 export NGEN_STANDIN_LOG="$WORK/ngen.log" BROWSER_STANDIN_LOG="$WORK/browser.log"
-mkdir -p "$XDG_CONFIG_HOME" "$XDG_DESKTOP_DIR" "$MONO_REGISTRY_PATH"
+mkdir -p "$XDG_CONFIG_HOME" "$XDG_DATA_HOME" "$XDG_DESKTOP_DIR" "$MONO_REGISTRY_PATH"
 
 # ngen is a Windows tool: the custom action looks for it in the runtime folder.
 install_ngen_standin() {

@@ -414,6 +414,7 @@ namespace Telerik.WinControls.UI
             grid.CellMouseUp += Grid_CellMouseUp;
             grid.CellMouseEnter += Grid_CellMouseEnter;
             grid.CurrentCellDirtyStateChanged += Grid_CurrentCellDirtyStateChanged;
+            grid.CellContentClick += (s, e) => Grid_CurrentCellDirtyStateChanged(s, e);   // Mono toggles a tick without marking the cell dirty
             grid.CellValueChanged += Grid_CellValueChanged;
             grid.DataError += (s, e) => e.ThrowException = false;
             grid.DragEnter += (s, e) => OnDragEnter(e);
@@ -501,15 +502,6 @@ namespace Telerik.WinControls.UI
         {
             GridDataCellElement cell = GetCellElement(rowIndex, columnName);
             return cell == null ? null : Format(cell);
-        }
-
-        /// <summary>Sets the bound item's property, as editing the cell does, and shows it.</summary>
-        public void SetCellValue(int rowIndex, string columnName, object value)
-        {
-            GridViewDataColumn column = Columns[columnName];
-            if (column == null || rowIndex < 0 || rowIndex >= rows.Count) return;
-            WriteValue(rows[rowIndex], column, value);
-            RefreshRow(rowIndex);
         }
 
         /// <summary>Raises CellDoubleClick for the cell, as a double click on it does.</summary>
@@ -910,7 +902,7 @@ namespace Telerik.WinControls.UI
 
         private void Grid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
-            if (grid.IsCurrentCellDirty && grid.CurrentCell is DataGridViewCheckBoxCell)
+            if ((grid.IsCurrentCellDirty || grid.IsCurrentCellInEditMode) && grid.CurrentCell is DataGridViewCheckBoxCell)
                 grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 

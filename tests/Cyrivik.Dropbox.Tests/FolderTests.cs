@@ -88,11 +88,14 @@ namespace Cyrivik.Dropbox.Tests
         public void Delete_FolderByKeyAfterYes_AndTickedFiles()
         {
             var pad = SignIn("demo");
+            File.WriteAllText(InStore("Company/Reports/a.txt"), "a");
             Ui.Open(pad, "Company Space/Reports");
-            pad.GridFiles.SetCellValue(0, "IsSelected", true);
+            Ui.Tick(pad, 0);
+            Ui.Tick(pad, 1);
             Questions.Enqueue(DialogResult.Yes);
             pad.MenuFile_ButtonItem_Delete.PerformClick();
-            Pump.Until(() => !File.Exists(InStore("Company/Reports/q1.txt")));
+            Pump.Until(() => !File.Exists(InStore("Company/Reports/q1.txt")) && !File.Exists(InStore("Company/Reports/a.txt")));
+            Assert.Contains("2 file(s)", Boxes[0]);
             pad.TreeViewSpaces.SelectedNode = Ui.Node(pad, "Company Space/Reports/Archive");
             Questions.Enqueue(DialogResult.Yes);
             Ui.Call(pad.TreeViewSpaces, "OnKeyDown", new KeyEventArgs(Keys.Delete));

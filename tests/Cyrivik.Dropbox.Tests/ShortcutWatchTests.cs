@@ -44,7 +44,7 @@ namespace Cyrivik.Dropbox.Tests
                     tree(add, "TreeViewSpaces").SelectedNode = tree(add, "TreeViewSpaces").Nodes["Company"].Nodes.First(n => n.Text == "Reports");
                     Ui.Find<RadButton>(add, "ButtonAccept").PerformClick();
                     if (add.DialogResult == DialogResult.None) add.Close();   // not accepted: the asserts below tell
-                }, add => tree(add, "TreeViewSpaces").Nodes["Company"].Nodes.Any(n => n.Text == "Reports"));
+                }, add => tree(add, "TreeViewSpaces").Nodes["Company"].Nodes.Any(n => n.Text == "Reports" && n.Enabled));   // listed, selectable
                 Ui.Find<RadButton>(manage, "ButtonWatchAdd").PerformClick();
                 Ui.Find<RadButton>(manage, "ButtonAccept").PerformClick();
             });

@@ -36,7 +36,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Empty(Boxes);
         }
 
-        // Job 2: remembered credentials sign in without asking; Log Off asks again and signs in the other user.
+        // Job 2: remembered credentials sign in without asking; Log Off asks again and shows the next user's spaces.
         [Fact]
         public void RememberedUser_SignsInAtOnce_AndLogOffAsksAgain()
         {
@@ -44,22 +44,22 @@ namespace Cyrivik.Dropbox.Tests
             Ui.UseWinFormsContext();
             var login = new LoginForm(true);
             login.Show();
-            Ui.SignIn(login, "demo", "demo", remember: true);
+            Ui.SignIn(login, "guest", "guest", remember: true);
 
             Answer.Next<LoginForm>(f => f.Close(), f => f.DialogResult == DialogResult.None);   // only if it asks
             Answer.Next<NewVersionAvailable>(f => f.Close());
             var pad = new LaunchPad();
             pad.Show();
             Pump.Until(() => Answer.Pending == 1 && Ui.Idle(pad));
-            Assert.Contains("(demo)", Ui.Plain(pad.StatusStripMain_ElementLabelLogin.Text));
+            Assert.Contains("(guest)", Ui.Plain(pad.StatusStripMain_ElementLabelLogin.Text));
 
             Answer.Clear();
-            Answer.Next<LoginForm>(f => Ui.SignIn(f, "nopersonal", "nopersonal"));
+            Answer.Next<LoginForm>(f => Ui.SignIn(f, "demo", "demo"));
             Answer.Next<NewVersionAvailable>(f => f.Close());
             pad.MenuMain_ItemApplication_LogOff.PerformClick();
             Pump.Until(() => Answer.Pending == 0 && Ui.Idle(pad));
-            Assert.Contains("(nopersonal)", Ui.Plain(pad.StatusStripMain_ElementLabelLogin.Text));
-            Assert.False(Ui.Node(pad, "My Space").Visible);
+            Assert.Contains("(demo)", Ui.Plain(pad.StatusStripMain_ElementLabelLogin.Text));
+            Assert.Equal(3, pad.TreeViewSpaces.Nodes.Count(n => n.Visible));
         }
 
         // LoginForm rule: a refused sign-in keeps the window open with the reason.

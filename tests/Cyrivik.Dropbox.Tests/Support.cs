@@ -304,6 +304,17 @@ namespace Cyrivik.Dropbox.Tests
             menu.Items.OfType<RadMenuItem>().Single(i => i.Text == item).PerformClick();
         }
 
+        /// <summary>Clicks the tick box of a row of the files grid, as the mouse does.</summary>
+        public static void Tick(LaunchPad pad, int row)
+        {
+            DataGridView grid = pad.GridFiles.HostedGrid;
+            System.Drawing.Rectangle box = grid.GetCellDisplayRectangle(pad.GridFiles.Columns.IndexOf(pad.GridFiles.Columns["IsSelected"]), row, false);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+            Call(grid, "OnMouseDown", click);
+            Call(grid, "OnMouseUp", click);
+            Call(grid, "OnMouseClick", click);
+        }
+
         /// <summary>Types into the input box (DialogManager.ShowInputStringDialog) and presses OK.</summary>
         public static void Type(Form box, string text)
         {

@@ -145,6 +145,7 @@ namespace Cyrivik.Dropbox.Shared {
         }
 
         private void SetTreesAccess() {
+            this.TreeViewSpaces.Nodes["Company"].Visible = this.TreeViewSpaces.Nodes["My"].Visible = true;
             if (UserStuff.IsGuest) {
                 // Guests see only the shared space.
                 this.TreeViewSpaces.Nodes["Company"].Visible = false;
