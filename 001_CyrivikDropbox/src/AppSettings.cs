@@ -20,8 +20,7 @@ namespace Cyrivik.Dropbox
         internal static void Save(object src, string targ, string fileName)
 		{
 			// The comma-separated list picks the properties, for example "Width,Height". Each
-			// dictionary key is the name as written in the list, while the property is looked up
-			// by its trimmed name.
+			// dictionary key is the trimmed name, the same name the property is looked up by.
 			string[] properties = targ.Split(',');
 			Dictionary<string, object> items = new Dictionary<string, object>();
             Type type = src.GetType();
@@ -30,7 +29,7 @@ namespace Cyrivik.Dropbox
 			// A repeated name makes Add throw. Both happen outside the try, before any file is
 			// written.
 			Array.ForEach(properties,
-                paramName => items.Add(paramName, type.GetProperty(paramName.Trim()).GetValue(src, null)));
+                paramName => items.Add(paramName.Trim(), type.GetProperty(paramName.Trim()).GetValue(src, null)));
 			try
 			{
 				//Create the file.

@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
+using Cyrivik.Dropbox.DialogBoxes;
 using Cyrivik.Dropbox.Properties;
 using Cyrivik.Dropbox.Shared;
 using Telerik.WinControls;
@@ -60,9 +61,10 @@ namespace Cyrivik.Dropbox
 
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
-			var t		= (Thread) sender;
+			var t		= sender as Thread ?? Thread.CurrentThread;
 			var caught = e.Exception;
 			var s		= string.Format("Thread ID: {0} [ {1} ]", t.ManagedThreadId, caught.Message);
+			DialogManager.ShowDialog(DialogTypeEnum.Error, "Dropbox", s, caught);
         }
 
     }

@@ -25,9 +25,10 @@ namespace Cyrivik.Dropbox.BaseControls
             _fsw = new FileSystemWatcher(this._path, filter)
             {
                 EnableRaisingEvents = true,
-                NotifyFilter = NotifyFilters.LastWrite,
+                NotifyFilter = NotifyFilters.LastWrite | NotifyFilters.FileName,
                 IncludeSubdirectories = false
             };
+            _fsw.Created += _fsw_Created;
             _fsw.Changed += _fsw_Changed;
             _fsw.Error += _fsw_Error;
         }
@@ -86,7 +87,9 @@ namespace Cyrivik.Dropbox.BaseControls
             //This can happen if the FSW is no longer acccessible
 
             var filter = _fsw.Filter;
-            _fsw = new FileSystemWatcher { Filter = filter, NotifyFilter = NotifyFilters.LastWrite, IncludeSubdirectories = false };
+            _fsw.Dispose();
+            _fsw = new FileSystemWatcher { Filter = filter, NotifyFilter = NotifyFilters.LastWrite | NotifyFilters.FileName, IncludeSubdirectories = false };
+            _fsw.Created += _fsw_Created;
             _fsw.Changed += _fsw_Changed;
             _fsw.Error += _fsw_Error;
 

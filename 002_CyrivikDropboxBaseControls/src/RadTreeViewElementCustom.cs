@@ -45,12 +45,13 @@ namespace Cyrivik.Dropbox.BaseControls
             var selectedItem = GetNodeAt(e.Location);
 
             // A second click on the same current node arms the timer; a click elsewhere replaces
-            // LastClickedNode, and the tick then sees a non-current node and does nothing.
+            // LastClickedNode and stops a timer that is still running, so no rename starts.
             if ((selectedItem != null && selectedItem.Current && LastClickedNode != null) &&
                 selectedItem == LastClickedNode)
             {
                 InnerLameTimer.Start();
             }
+            else InnerLameTimer.Stop();
             LastClickedNode = selectedItem;
             // Editing is off during base handling so a click alone never starts an edit; it stays
             // off after a right click.

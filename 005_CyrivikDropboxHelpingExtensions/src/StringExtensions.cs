@@ -256,7 +256,7 @@ namespace Cyrivik.Dropbox.HelpingExtensions
             cspParams.ProviderName = "Microsoft Strong Cryptographic Provider";
             try
             {
-                System.Security.Cryptography.RSACryptoServiceProvider rsa = new System.Security.Cryptography.RSACryptoServiceProvider(cspParams);
+                using System.Security.Cryptography.RSACryptoServiceProvider rsa = new System.Security.Cryptography.RSACryptoServiceProvider(cspParams);
 
                 byte[] rgb = System.Text.Encoding.UTF8.GetBytes(encryptValue);
 
@@ -301,7 +301,7 @@ namespace Cyrivik.Dropbox.HelpingExtensions
 
                 // No container name is set, so the key imported from the XML is the one used;
                 // public parameters alone suffice to encrypt.
-                System.Security.Cryptography.RSACryptoServiceProvider rsa = new System.Security.Cryptography.RSACryptoServiceProvider(cspParams);
+                using System.Security.Cryptography.RSACryptoServiceProvider rsa = new System.Security.Cryptography.RSACryptoServiceProvider(cspParams);
                 rsa.FromXmlString(publicKeyXML);
 
                 byte[] rgb = System.Text.Encoding.UTF8.GetBytes(encryptValue);
@@ -337,7 +337,7 @@ namespace Cyrivik.Dropbox.HelpingExtensions
 
             try
             {
-                System.Security.Cryptography.RSACryptoServiceProvider rsa = new System.Security.Cryptography.RSACryptoServiceProvider(cspParams);
+                using System.Security.Cryptography.RSACryptoServiceProvider rsa = new System.Security.Cryptography.RSACryptoServiceProvider(cspParams);
 
                 // Input that is not valid Base64 throws FormatException, which the general catch
                 // below turns into an empty result.
@@ -377,7 +377,7 @@ namespace Cyrivik.Dropbox.HelpingExtensions
 
             try
             {
-                System.Security.Cryptography.RSACryptoServiceProvider rsa = new System.Security.Cryptography.RSACryptoServiceProvider(cspParams);
+                using System.Security.Cryptography.RSACryptoServiceProvider rsa = new System.Security.Cryptography.RSACryptoServiceProvider(cspParams);
                 // The XML must carry private parameters, as written by ToXmlString(true); with a
                 // public-only key Decrypt fails and the method returns an empty string.
                 rsa.FromXmlString(publicKeyXML);

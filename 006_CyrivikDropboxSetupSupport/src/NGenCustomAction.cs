@@ -66,7 +66,7 @@ namespace Cyrivik.Dropbox.Setup.Support
         private void ngenCA(IDictionary savedState, string ngenCommand)
         {
             // Only the install path reads the parameter; every later phase depends on the list it
-            // saved.
+            // saved, and finds no files when an install failed before saving one.
             if (string.Compare(ngenCommand, "install", StringComparison.OrdinalIgnoreCase) == 0)
             {
                 var Arg = Context.Parameters["Args"];
@@ -78,7 +78,7 @@ namespace Cyrivik.Dropbox.Setup.Support
                 var args = Arg.Split(new char[] { ';' });
                 savedState.Add("NgenCAArgs", args);
             }
-            var args2 = (string[])savedState["NgenCAArgs"];
+            var args2 = (string[])savedState["NgenCAArgs"] ?? new string[0];
 
             // Ngen is taken from the running runtime's directory, so images are built for that
             // framework.
@@ -108,6 +108,7 @@ namespace Cyrivik.Dropbox.Setup.Support
                     // Runs are sequential; only failure to start or wait becomes an
                     // InstallException, and the exit code is not examined.
                     proc.WaitForExit();
+                    proc.Dispose();
                 }
                 catch (Exception e)
                 {

@@ -25,6 +25,11 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Equal("Company Space / Reports /", Ui.Plain(pad.LabelNav.Text).Trim());
             Assert.Equal("Sub Folders: 1, File Count: 1, Tasks: 0", Ui.Plain(pad.Label_Info_01.Text));
             Assert.Equal("Can Read: True\nCan Write: True\nCan Download: True", pad.TreeViewSpaces.RaiseToolTipTextNeeded(reports));
+            ((Cyrivik.APICore.Objects.FileSystemObject)reports.Tag).LastModified = null;   // no modified date: Updated is hidden
+            Ui.Open(pad, "Company Space/Reports");
+            Assert.False(pad.Label_Info_04.Visible);
+            Ui.Open(pad, "Company Space/Reports/Archive");
+            Assert.True(pad.Label_Info_04.Visible);
         }
 
         // Job 4: Add Folder at a space root and in a writable folder.
@@ -40,17 +45,20 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Empty(Boxes);
         }
 
-        // Jobs 4 and 5: refused before any request: a folder at Shared's root, an empty or unchanged new name.
+        // Jobs 4 and 5: refused before any request: a folder at Shared's root, an empty or unchanged new name
+        // (shown as an error, for a file too).
         [Theory]
         [InlineData("Shared Space", "RadContextMenuTreeRoot_Add", null, "Cannot create a folder at share's root.")]
         [InlineData("Company Space/Reports", "RadContextMenuTreeFolder_Add", " ", "Invalid name provided.")]
         [InlineData("Company Space/Reports", "RadContextMenuTreeFolder_Rename", "", "Invalid name provided.")]
         [InlineData("Company Space/Reports", "RadContextMenuTreeFolder_Rename", "Reports", "Invalid name provided.")]
+        [InlineData("Company Space/Reports", "Rename", "q1", "Invalid name provided.")]   // a file, from the grid
         public void FolderName_Refused(string node, string item, string typed, string reason)
         {
             var pad = SignIn("demo");
             Answer.Next<DialogRadForm>(f => Ui.Type(f, typed));
-            Ui.Menu(pad, node, item);
+            if (item == "Rename") { Ui.Open(pad, node); Ui.GridMenu(pad, 0, item); }
+            else Ui.Menu(pad, node, item);
             Assert.Contains(reason, Assert.Single(Boxes));
             Assert.Equal(typed == null ? 1 : 0, Answer.Pending);   // Shared's root is refused before asking
         }

@@ -19,21 +19,27 @@ namespace Cyrivik.Dropbox.Tests
         [Fact]
         public void NewerVersion_ShowsNotes_LinkOpensTheBrowser()
         {
-            string command = Path.Combine(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"), "ClassesRoot", "htmlfile", "shell", "open", "command");
-            Directory.CreateDirectory(command);
-            string browser = Path.GetFullPath(Path.Combine(Bin, "..", "..", "..", "..", "..", "stubs", "browser", "record-url.sh"));
-            File.WriteAllText(Path.Combine(command, "values.xml"), "<values>\n<value name=\"\"\ntype=\"string\">&quot;" + browser + "&quot; &quot;%1&quot;</value>\n</values>\n");
-            string log = Path.Combine(Sandbox, "browser.log");
-            Environment.SetEnvironmentVariable("BROWSER_STANDIN_LOG", log);
-            string notes = null;
+            string notes = null, log = Path.Combine(Sandbox, "browser.log");
             SignIn("demo", f =>
             {
                 notes = f.Controls.OfType<RadTextBox>().Single().Text;
+                Ui.Call(f, "LinkRegister_LinkClicked", f, null);   // no browser registered: an error, the window stays
+                RegisterBrowser(log);
                 Ui.Call(f, "LinkRegister_LinkClicked", f, null);
                 f.Close();
             });
             Assert.StartsWith("What's new in 9.9.0.0", notes);
+            Assert.Contains("Error while opening the release link.", Assert.Single(Boxes));
             Pump.Until(() => File.Exists(log) && File.ReadAllText(log).Contains("http://localhost/cyrivik/release-notes"));
+        }
+
+        private static void RegisterBrowser(string log)
+        {
+            string command = Path.Combine(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"), "ClassesRoot", "htmlfile", "shell", "open", "command");
+            Directory.CreateDirectory(command);
+            string browser = Path.GetFullPath(Path.Combine(Bin, "..", "..", "..", "..", "..", "stubs", "browser", "record-url.sh"));
+            File.WriteAllText(Path.Combine(command, "values.xml"), "<values>\n<value name=\"\"\ntype=\"string\">&quot;" + browser + "&quot; &quot;%1&quot;</value>\n</values>\n");
+            Environment.SetEnvironmentVariable("BROWSER_STANDIN_LOG", log);
         }
 
         // Job 16: a task is a queue row whose progress cell follows its progress, the status bar counts the
@@ -54,6 +60,7 @@ namespace Cyrivik.Dropbox.Tests
             string log = Ui.Plain(pad.RadTextLog.Text);
             Assert.Contains("Start a UploadFile task. Uploading x.txt", log);
             Assert.Contains("Ended a UploadFile task. Uploading x.txt, Status: Complete!", log);
+            Assert.StartsWith("<html>Cyrivik Dropbox connected.", pad.RadTextLog.Text);   // nothing cut from a short log
         }
 
         // Job 16: About opens with the version; Exit closes the main window.

@@ -1,8 +1,15 @@
-// Library rules the jobs rest on: file size text (grid, space info) and password strength (005).
+// Library rules the jobs rest on: file size text (grid, space info), password strength (005); job 18's
+// AppSettings, FileChangeMonitor and RadTreeViewCustom (002).
+using System.Drawing;
 using System.Globalization;
+using System.IO;
+using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using Cyrivik.Dropbox.BaseControls;
 using Cyrivik.Dropbox.CommonLibrary;
 using Cyrivik.Dropbox.HelpingExtensions;
+using Telerik.WinControls.UI;
 using Xunit;
 
 namespace Cyrivik.Dropbox.Tests
@@ -36,6 +43,55 @@ namespace Cyrivik.Dropbox.Tests
         public void Password_IsStrongWithThreeKindsOfCharacters(string password, bool strong)
         {
             Assert.Equal(strong, password.IsPasswordStrong());
+        }
+
+        // Job 18: AppSettings.Save writes the listed properties (a space after a comma or not), Load sets them back.
+        [Fact]
+        public void AppSettings_SaveThenLoad_RestoresEveryListedProperty()
+        {
+            AppSettings.Save(new Label { Text = "saved", Name = "box" }, "Text, Name", "rule-test.json");
+            var loaded = new Label();
+            AppSettings.Load(loaded, "rule-test.json");
+            Assert.Equal("saved|box", loaded.Text + "|" + loaded.Name);
+        }
+
+        // Job 18: FileChangeMonitor raises Created for a new file in the watched folder.
+        [Fact]
+        public void FileChangeMonitor_RaisesCreated()
+        {
+            string folder = LocalFolder("Watched");
+            var monitor = new FileChangeMonitor(folder, "*.txt");
+            string created = null;
+            monitor.Created += (sender, e) => created = e.Name;
+            File.WriteAllText(Path.Combine(folder, "new.txt"), "new");
+            Pump.Until(() => created == "new.txt", 10);
+        }
+
+        // Job 18: RadTreeViewCustom renames on a slow second click of the selected node, not when another
+        // node was clicked in between.
+        [Theory]
+        [InlineData(false, true)]
+        [InlineData(true, false)]
+        public void TreeRename_OnASlowSecondClick_NotAfterAClickElsewhere(bool clickElsewhere, bool renames)
+        {
+            var host = new Form();
+            var tree = new RadTreeViewCustom { Dock = DockStyle.Fill };
+            host.Controls.Add(tree);
+            host.Show();
+            RadTreeNode first = tree.Nodes.Add("Documents"), second = tree.Nodes.Add("Photos");
+            System.Action<RadTreeNode> click = node =>
+            {
+                Point at = Enumerable.Range(0, 100).Select(y => new Point(20, 2 * y)).First(p => tree.TreeViewElement.GetNodeAt(p) == node);
+                var e = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
+                Ui.Call(tree, "OnMouseDown", e);
+                Ui.Call(tree, "OnMouseUp", e);
+            };
+            click(first);
+            Pump.For(SystemInformation.DoubleClickTime / 1000.0 + 0.1);
+            click(first);
+            if (clickElsewhere) click(second);
+            Pump.For(SystemInformation.DoubleClickTime / 1000.0 + 0.5);
+            Assert.Equal(renames, tree.IsEditing);
         }
     }
 }

@@ -56,6 +56,22 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Empty(Boxes);
         }
 
+        // Job 15 rule: NewWatch reports a space whose listing fails on the server (here its store can't be read).
+        [Fact]
+        public void NewWatch_ReportsAFailedSpaceListing()
+        {
+            var pad = SignIn("demo");
+            File.WriteAllText(InStore("catalogue.xml"), "not a catalogue");
+            Answer.Next<ManageWatches>(manage =>
+            {
+                Answer.Next<NewWatch>(add => add.Close(), add => Boxes.Count == 3);
+                Ui.Find<RadButton>(manage, "ButtonWatchAdd").PerformClick();
+                manage.Close();
+            });
+            pad.MenuMain_ItemApplication_ManageWatches.PerformClick();
+            Assert.Equal(3, Boxes.Count(b => b.Contains("Error while loading spaces.")));
+        }
+
         // Job 15 rule: saved watches come back at sign-in, and only existing local folders are watched.
         [Fact]
         public void SavedWatches_AreLoadedAtSignIn()

@@ -21,6 +21,8 @@ namespace Cyrivik.Dropbox.Tests
             Ui.Call(typeof(Program), "Main", (object)new string[0]);
             Assert.IsType<LaunchPad>(owner);
             Assert.Equal(1, Answer.Pending);
+            Application.OnThreadException(new InvalidOperationException("Unhandled on the UI thread"));   // Main's handler shows it
+            Assert.Contains("Unhandled on the UI thread", Assert.Single(Boxes));
         }
 
         // Job 2: the status bar names the user; guests see only Shared, users without a personal space no My Space.

@@ -410,7 +410,7 @@ namespace Cyrivik.Dropbox.Shared
         }
 
         /// <summary>
-        /// Only documents that are readable and downloadable are deleted; other selected items are
+        /// Only documents that are readable and writable are deleted; other selected items are
         /// skipped silently. Each item is deleted as a separate task.
         /// </summary>
         private void DeleteFSO(IEnumerable<Cyrivik.Dropbox.Support.GridFileObject> SelectedFiles)
@@ -421,7 +421,7 @@ namespace Cyrivik.Dropbox.Shared
             {
                 FSO = FileToDelete.InternalObject;
 
-                if (FSO.ObjectType == FileSystemObjectType.Document && FSO.CanRead && FSO.CanDownload)
+                if (FSO.ObjectType == FileSystemObjectType.Document && FSO.CanRead && FSO.CanWrite)
                     this.DeleteFSO(FSO);
                 else
                     continue;

@@ -428,8 +428,9 @@ namespace Cyrivik.Dropbox.Shared
                 Label_Info_02.Text = @"<html>Shares: <b>{0}</b> (Active: <b>{1}</b>, Pending: <b>{2}</b>)".FormatCurrent(_Source.ShareCount, _Source.ActiveShareCount, _Source.PendingShareCount);
                 Label_Info_03.Text = @"<html>Created: <b>{0:dd-MMM-yyyy HH:mm}</b>".FormatCurrent(_Source.CreatedOn);
 
-                // Label_Info_04 is hidden when there is no modified date; nothing here sets it
-                // visible again.
+                // Label_Info_04 is hidden when there is no modified date and shown again for the
+                // next folder that has one.
+                Label_Info_04.Visible = true;
                 if (_Source.LastModified.HasValue)
                     Label_Info_04.Text = @"<html>Updated: <b>{0:dd-MMM-yyyy HH:mm}</b>".FormatCurrent(_Source.LastModified.Value);
                 else
@@ -580,8 +581,8 @@ namespace Cyrivik.Dropbox.Shared
                 RadMenuItem RadMenuItemRename = new RadMenuItem("Rename") { Image = Resources.Rename_01_24x24 };
                 RadMenuItem RadMenuItemDelete = new RadMenuItem("Delete") { Image = Resources.Delete_01_24x24 };
 
-                RadMenuItemRename.Click += delegate { GridFiles_ActualRename(SelectedFSO); };
-                RadMenuItemDelete.Click += delegate { GridFiles_ActualDelete(SelectedFSO); };
+                RadMenuItemRename.Click += delegate { try { GridFiles_ActualRename(SelectedFSO); } catch (Exception Ex) { DialogManager.ShowDialog(DialogTypeEnum.Error, "Dropbox", "Error renaming.", Ex, this); } };
+                RadMenuItemDelete.Click += delegate { try { GridFiles_ActualDelete(SelectedFSO); } catch (Exception Ex) { DialogManager.ShowDialog(DialogTypeEnum.Error, "Dropbox", "Error while deleting.", Ex, this); } };
 
                 RadDropDownMenu.Items.Add(RadMenuItemRename);
                 RadDropDownMenu.Items.Add(RadMenuItemDelete);

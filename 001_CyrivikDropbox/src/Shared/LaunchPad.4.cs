@@ -82,10 +82,10 @@ namespace Cyrivik.Dropbox.Shared
             var NotificationHtml = String.Format("<i><color= Purple>{0}</i> <color= Orange>| Creating remote folder <b>{1}</b> in <b>{2}</b><br>\n",
                                                  DateTime.Now.ToString(), DraggedDirectoryInfo.Name, cSpace);
 
-            // This prepends without the "<html>" prefix or stripping the old one, unlike the other
-            // log writers, and it writes directly, so it must run on the UI thread; it does when
+            // This prepends behind a single "<html>" prefix, stripping the old one, and it writes
+            // directly, so it must run on the UI thread; it does when
             // it is called recursively from inside the InvokeEx callback.
-            this.RadTextLog.Text = NotificationHtml + this.RadTextLog.Text;
+            this.RadTextLog.Text = "<html>" + NotificationHtml + this.RadTextLog.Text.Replace("<html>", String.Empty);
 
             // :: Add a context record in queue ::                    
             var newTaskQueue = CreateTask(OperationType.CreateFolder, String.Format("Creating <b>{0}</b> folder", DraggedDirectoryInfo.Name));
@@ -181,10 +181,10 @@ namespace Cyrivik.Dropbox.Shared
                                         var   node = new RadTreeNode() { Text = oneFSO.ObjectTitle, Tag = oneFSO, Expanded = true};
                                         if (oneFSO.ObjectType == FileSystemObjectType.Folder)
                                         { 
-                                            // The refresh icon uses FileCount, while
-                                            // PopulateChildNodes uses FolderCount for the same
+                                            // The refresh icon uses FolderCount, as
+                                            // PopulateChildNodes does for the same
                                             // choice.
-                                            node.Image = (oneFSO.FileCount > 0 ? global::Cyrivik.Dropbox.Properties.Resources.Icon_FolderFull_01_24x24 : global::Cyrivik.Dropbox.Properties.Resources.Icon_FolderEmpty_01_24x24);
+                                            node.Image = (oneFSO.FolderCount > 0 ? global::Cyrivik.Dropbox.Properties.Resources.Icon_FolderFull_01_24x24 : global::Cyrivik.Dropbox.Properties.Resources.Icon_FolderEmpty_01_24x24);
                                             node.ContextMenu = RadContextMenuTreeFolder;
                                             node.Visible = oneFSO.CanRead;
                                         } else

@@ -68,6 +68,7 @@ namespace Cyrivik.Dropbox.Shared {
                 // Signals every running splash process by window message, presumably so it can
                 // close once the main window is idle.
                 LaunchPad.SendMessage(p.MainWindowHandle, RF_TESTMESSAGE, IntPtr.Zero, IntPtr.Zero);
+                p.Dispose();
             }
         }
         #endregion
@@ -383,9 +384,9 @@ namespace Cyrivik.Dropbox.Shared {
 
         private Boolean CheckIfFileIsOkayForUpload(FileInfo DraggedFileInfo) {
             // Allowed extensions are stored as wildcard patterns such as "*.pdf", so the file's
-            // extension gets a "*" prefix before the lookup. The match is case-sensitive, and a
+            // extension gets a "*" prefix before the lookup. The match ignores case, and a
             // file with no extension is checked as "*".
-            return this.OfficiallyAllowedExtensions.Contains(@"*" + DraggedFileInfo.Extension);
+            return this.OfficiallyAllowedExtensions.Contains(@"*" + DraggedFileInfo.Extension, StringComparer.OrdinalIgnoreCase);
         }
 
         private FileSystemObject ExtractFSO(RadTreeNode Source) {
@@ -485,14 +486,14 @@ namespace Cyrivik.Dropbox.Shared {
             // Posts are marshalled through InvokeEx so task callbacks that run off the UI thread
             // can still append to the log.
             this.RadTextLog.InvokeEx(rtL => {
-                // The description is run through FormatCurrent with no arguments, so braces in a
-                // description are read as format syntax.
-                rtL.Text += @"<br />" + TaskDescription.FormatCurrent();
-                // Keeps the trailing 85% of the log text by dropping the first 15% of characters
-                // on every post. For example, 1000 characters become 850, because Substring starts
-                // at 1000 - 850 = 150. The cut counts characters, not entries, so it can split an
-                // HTML tag and remove the opening "<html>" prefix.
-                rtL.Text = rtL.Text.Substring(rtL.Text.Length - (int)Math.Round(rtL.Text.Length * .85, MidpointRounding.ToEven));
+                // The description is appended as it is, so braces in a description (a folder
+                // name, say) stay plain text.
+                rtL.Text += @"<br />" + TaskDescription;
+                // Once the log passes 20000 characters, the oldest entries making up about 15% of
+                // it are dropped. For example, at 20100 characters the cut starts at the first
+                // entry after character 20100 - 17085 = 3015. The cut falls between entries and
+                // the opening "<html>" prefix is put back.
+                if (rtL.Text.Length > 20000) rtL.Text = @"<html>" + rtL.Text.Substring(rtL.Text.IndexOf(@"<br />", rtL.Text.Length - (int)Math.Round(rtL.Text.Length * .85, MidpointRounding.ToEven)));
             });
         }
 

@@ -12,6 +12,7 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 
 using Cyrivik.Dropbox.BaseForms;
+using Cyrivik.Dropbox.DialogBoxes;
 using Cyrivik.Dropbox.Support;
 using System.Diagnostics;
 
@@ -42,16 +43,17 @@ namespace Cyrivik.Dropbox.Shared
 
 		private void LinkRegister_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			// The browser path comes from the registry lookup in MyFunctions, which runs outside
-			// the try. Only errors from starting the process are swallowed, so a failed launch
-			// leaves the dialog open without a message.
-			string browserPath = MyFunctions.GetDefaultBrowserPath();
+			// The browser path comes from the registry lookup in MyFunctions, which runs inside
+			// the try with the start of the process, so a failed lookup or launch shows an error
+			// and leaves the dialog open.
 			try
 			{
+				string browserPath = MyFunctions.GetDefaultBrowserPath();
 				System.Diagnostics.Process.Start(browserPath, releaseLink);
 			}
-			catch (Exception )
+			catch (Exception ex)
 			{
+				DialogManager.ShowDialog(DialogTypeEnum.Error, "Dropbox", "Error while opening the release link.", ex, this);
 			}
 		}
 

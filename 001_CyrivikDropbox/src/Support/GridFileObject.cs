@@ -22,6 +22,7 @@ namespace Cyrivik.Dropbox.Support
         /// wrapper is built for the same record.
         /// </summary>
         private bool isSelected;
+        private Image extensionIcon;
 
         public GridFileObject(FileSystemObject incoming) { this.internalObject = incoming; }
 
@@ -31,12 +32,13 @@ namespace Cyrivik.Dropbox.Support
         public bool IsSelected { get { return this.isSelected; } set { this.isSelected = value; } }
         public Image ExtensionIcon { 
             get { 
-                Image ico = null; 
-                // Built fresh on every read; if the system icon lookup throws for any reason, the
-                // image from Functions.NodeFileImageFetcher is used instead.
-                try { ico = Icons.IconFromExtension(this.DocumentExtension, Icons.SystemIconSize.Small).ToBitmap(); } 
+                Image ico = this.extensionIcon; 
+                if (ico != null) return ico;
+                // Built on the first read and kept for later reads; if the system icon lookup throws
+                // for any reason, the image from Functions.NodeFileImageFetcher is used instead.
+                try { using (Icon shellIcon = Icons.IconFromExtension(this.DocumentExtension, Icons.SystemIconSize.Small)) ico = shellIcon.ToBitmap(); } 
                 catch { ico = Functions.NodeFileImageFetcher(this.DocumentExtension); } 
-                return ico; 
+                return this.extensionIcon = ico; 
             } 
         }
         [Browsable(false)]

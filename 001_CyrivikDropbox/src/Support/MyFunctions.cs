@@ -289,6 +289,7 @@ namespace Cyrivik.Dropbox.Support
             // "C:\Apps\browser.exe" -url "%1", the split gives an empty first piece, then
             // C:\Apps\browser.exe at index 1. A command with no quotes makes the index throw.
             string s = (string)regKey.GetValue(null, null);
+            regKey.Close();
             return s.Split(new char[] { '"' })[1];
         }
 

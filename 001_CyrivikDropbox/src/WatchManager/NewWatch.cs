@@ -157,6 +157,7 @@ namespace Cyrivik.Dropbox.WatchManager
                             }
                             else if (Result.Status == OperationExitStatus.Error)
                             {
+                                DialogManager.ShowDialog(DialogTypeEnum.Error, "Dropbox", "Failed to fetch folders.", Result.LastMessage, this);
                             }
 
                         });
@@ -215,6 +216,7 @@ namespace Cyrivik.Dropbox.WatchManager
                             }
                             else if (Result.Status == OperationExitStatus.Error)
                             {
+                                DialogManager.ShowDialog(DialogTypeEnum.Error, "Dropbox", "Error while loading spaces.", Result.LastMessage, this);
                             }
                         });
                     });
