@@ -556,6 +556,8 @@ namespace Cyrivik.Dropbox.Shared
             DeleteFSO(cell);
         }
 
+        private RadDropDownMenu GridFilesContextMenu;
+
         private void GridFiles_ContextMenuOpening(object sender, ContextMenuOpeningEventArgs e)
         {
             GridDataCellElement dataCellElement = e.ContextMenuProvider as GridDataCellElement;
@@ -575,9 +577,10 @@ namespace Cyrivik.Dropbox.Shared
                     return;
                 }
 
-                // A new menu is built on every opening; the handlers keep the FileSystemObject of
-                // the clicked row.
-                RadDropDownMenu RadDropDownMenu = new RadDropDownMenu();
+                // A new menu is built on every opening and the previous one is disposed; the
+                // handlers keep the FileSystemObject of the clicked row.
+                if (this.GridFilesContextMenu != null) this.GridFilesContextMenu.Dispose();
+                RadDropDownMenu RadDropDownMenu = this.GridFilesContextMenu = new RadDropDownMenu();
                 RadMenuItem RadMenuItemRename = new RadMenuItem("Rename") { Image = Resources.Rename_01_24x24 };
                 RadMenuItem RadMenuItemDelete = new RadMenuItem("Delete") { Image = Resources.Delete_01_24x24 };
 
