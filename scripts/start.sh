@@ -4,8 +4,8 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 . scripts/env.sh
-dotnet build 001_CyrivikDropbox/Cyrivik.Dropbox.csproj -nologo -v q -clp:ErrorsOnly || exit 1
+dotnet build Cyrivik.Dropbox/Cyrivik.Dropbox.csproj -nologo -v q -clp:ErrorsOnly || exit 1
 register_browser_standin
-exe=001_CyrivikDropbox/bin/Debug/net48/Cyrivik.Dropbox.exe
+exe=Cyrivik.Dropbox/bin/Debug/net48/Cyrivik.Dropbox.exe
 if [ -n "${DISPLAY:-}" ]; then exec mono "$exe" "$@"; fi
 exec xvfb-run -a -s "-screen 0 1280x800x24" mono "$exe" "$@"

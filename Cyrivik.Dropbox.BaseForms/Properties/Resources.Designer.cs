@@ -19,7 +19,7 @@ namespace Cyrivik.Dropbox.BaseForms.Properties
             get
             {
                 if (resourceMan == null)
-                    resourceMan = new ResourceManager("Cyrivik.Dropbox.BaseForms.src.Properties.Resources", typeof(Resources).Assembly);
+                    resourceMan = new ResourceManager("Cyrivik.Dropbox.BaseForms.Properties.Resources", typeof(Resources).Assembly);
                 return resourceMan;
             }
         }

@@ -3,7 +3,7 @@
 //     for Resources.resx (the SDK build does not regenerate it).
 //
 //     Every image entry of Resources.resx points at the same blank placeholder
-//     (src/Resources/Blank_24x24.png). Keep this file and Resources.resx in step.
+//     (Resources/Blank_24x24.png). Keep this file and Resources.resx in step.
 //------------------------------------------------------------------------------
 
 namespace Cyrivik.Dropbox.Properties {
