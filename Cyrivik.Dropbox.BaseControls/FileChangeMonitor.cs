@@ -44,7 +44,7 @@ namespace Cyrivik.Dropbox.BaseControls
             {
                 // Polls every 3 seconds until the file can be opened exclusively, giving up
                 // silently after about one minute.
-                if (FileLockCheck(e.FullPath))
+                if (CanOpenExclusively(e.FullPath))
                 {
                     if (Created != null)
                         Created(sender, e);
@@ -114,7 +114,7 @@ namespace Cyrivik.Dropbox.BaseControls
         /// Returns true only if the file can be opened with no sharing, meaning no other process
         /// holds it; any other exception type propagates.
         /// </summary>
-        private static bool FileLockCheck(string filename)
+        private static bool CanOpenExclusively(string filename)
         {
             try
             {

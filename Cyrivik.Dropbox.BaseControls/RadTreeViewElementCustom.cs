@@ -11,7 +11,7 @@ namespace Cyrivik.Dropbox.BaseControls
     public class RadTreeViewElementCustom : RadTreeViewElement
     {
         private RadTreeNode LastClickedNode;
-        private Timer InnerLameTimer;
+        private Timer RenameDelayTimer;
 
         public RadTreeViewElementCustom()
         {
@@ -19,17 +19,17 @@ namespace Cyrivik.Dropbox.BaseControls
 
             // The delay exceeds the system double-click time by 200 ms so that a double click is
             // not taken as a rename request.
-            InnerLameTimer = new Timer {Interval = SystemInformation.DoubleClickTime + 200};
-            InnerLameTimer.Tick += InnerLameTimer_Tick;
+            RenameDelayTimer = new Timer {Interval = SystemInformation.DoubleClickTime + 200};
+            RenameDelayTimer.Tick += RenameDelayTimer_Tick;
         }
 
         protected override void DisposeManagedResources()
         {
             base.DisposeManagedResources();
 
-            if (InnerLameTimer == null) return;
-            InnerLameTimer.Dispose();
-            InnerLameTimer = null;
+            if (RenameDelayTimer == null) return;
+            RenameDelayTimer.Dispose();
+            RenameDelayTimer = null;
         }
 
         protected override Type ThemeEffectiveType
@@ -42,17 +42,17 @@ namespace Cyrivik.Dropbox.BaseControls
 
         protected override bool ProcessMouseUp(MouseEventArgs e)
         {
-            var selectedItem = GetNodeAt(e.Location);
+            var clickedNode = GetNodeAt(e.Location);
 
             // A second click on the same current node arms the timer; a click elsewhere replaces
             // LastClickedNode and stops a timer that is still running, so no rename starts.
-            if ((selectedItem != null && selectedItem.Current && LastClickedNode != null) &&
-                selectedItem == LastClickedNode)
+            if ((clickedNode != null && clickedNode.Current && LastClickedNode != null) &&
+                clickedNode == LastClickedNode)
             {
-                InnerLameTimer.Start();
+                RenameDelayTimer.Start();
             }
-            else InnerLameTimer.Stop();
-            LastClickedNode = selectedItem;
+            else RenameDelayTimer.Stop();
+            LastClickedNode = clickedNode;
             // Editing is off during base handling so a click alone never starts an edit; it stays
             // off after a right click.
             AllowEdit = false;
@@ -64,9 +64,9 @@ namespace Cyrivik.Dropbox.BaseControls
             return mouseUp;
         }
 
-        protected void InnerLameTimer_Tick(object sender, EventArgs e)
+        protected void RenameDelayTimer_Tick(object sender, EventArgs e)
         {
-            InnerLameTimer.Stop();
+            RenameDelayTimer.Stop();
             // Skips editing if the node lost the current state while the timer was running.
             if (LastClickedNode == null || !LastClickedNode.Current) return;
             LastClickedNode = null;

@@ -52,7 +52,7 @@ namespace Cyrivik.Dropbox.DialogBoxes
             this.Tag = "Base Dialog";
             this.Text = "";
             this.ThemeName = "ControlDefault";
-            this.Load += new System.EventHandler(this.BaseRadForm_Load);
+            this.Load += new System.EventHandler(this.DialogRadForm_Load);
 			((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);
 		}

@@ -17,7 +17,7 @@ namespace Cyrivik.Dropbox.DialogBoxes
             InitializeComponent();
         }
 
-        private void BaseRadForm_Load(object sender, System.EventArgs e)
+        private void DialogRadForm_Load(object sender, System.EventArgs e)
         {
         }
 
@@ -42,12 +42,12 @@ namespace Cyrivik.Dropbox.DialogBoxes
             int WidthScreen = Screen.PrimaryScreen.Bounds.Width;
             int HeightScreen = Screen.PrimaryScreen.Bounds.Height;
 
-            int FormWidth = WidthScreen - this.Width;
-            int FormHeight = HeightScreen - this.Height;
+            int SpareWidth = WidthScreen - this.Width;
+            int SpareHeight = HeightScreen - this.Height;
 
             // Halving the spare space centres the form: a 1920x1080 screen and a 640x480 form give
             // (640, 300).
-            this.Location = new Point(FormWidth / 2, FormHeight / 2);
+            this.Location = new Point(SpareWidth / 2, SpareHeight / 2);
         }
     }
 }

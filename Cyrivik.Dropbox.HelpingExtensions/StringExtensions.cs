@@ -114,8 +114,8 @@ namespace Cyrivik.Dropbox.HelpingExtensions
         public static bool HasDigit(string str)
         {
             // Matches a single ASCII digit anywhere in the string.
-            Regex regexObj = new Regex(@"[0-9]");
-            return regexObj.IsMatch(str);
+            Regex digitPattern = new Regex(@"[0-9]");
+            return digitPattern.IsMatch(str);
         }
 
 
@@ -124,10 +124,10 @@ namespace Cyrivik.Dropbox.HelpingExtensions
             string stripped = str;
             // Strips ASCII digits and letters, and whatever remains counts, including spaces and
             // accented letters; "ab1!" leaves "!" and gives true.
-            Regex regObj = new Regex(@"[0-9]");
-            Regex regObj2 = new Regex(@"[a-z]", RegexOptions.IgnoreCase);
-            stripped = regObj.Replace(stripped, "");
-            stripped = regObj2.Replace(stripped, "");
+            Regex digitPattern = new Regex(@"[0-9]");
+            Regex letterPattern = new Regex(@"[a-z]", RegexOptions.IgnoreCase);
+            stripped = digitPattern.Replace(stripped, "");
+            stripped = letterPattern.Replace(stripped, "");
           
             return stripped.Length > 0;
         }
@@ -286,13 +286,13 @@ namespace Cyrivik.Dropbox.HelpingExtensions
             if (string.IsNullOrEmpty(publicKeyPath))
                 throw new System.ArgumentNullException("You must provide the path to a xml file for the public key");
 
-            string publicKeyXML;
+            string keyXml;
 
             // The file is read outside the try block, so a missing or unreadable file throws to
             // the caller instead of yielding an empty string.
             using (StreamReader reader = new StreamReader(publicKeyPath))
             {
-                publicKeyXML = reader.ReadToEnd();
+                keyXml = reader.ReadToEnd();
             }
 
             System.Security.Cryptography.CspParameters cspParams = new System.Security.Cryptography.CspParameters(1);
@@ -302,7 +302,7 @@ namespace Cyrivik.Dropbox.HelpingExtensions
                 // No container name is set, so the key imported from the XML is the one used;
                 // public parameters alone suffice to encrypt.
                 using System.Security.Cryptography.RSACryptoServiceProvider rsa = new System.Security.Cryptography.RSACryptoServiceProvider(cspParams);
-                rsa.FromXmlString(publicKeyXML);
+                rsa.FromXmlString(keyXml);
 
                 byte[] rgb = System.Text.Encoding.UTF8.GetBytes(encryptValue);
 
@@ -365,11 +365,11 @@ namespace Cyrivik.Dropbox.HelpingExtensions
             if (string.IsNullOrEmpty(privateKeyPath))
                 throw new System.ArgumentNullException("You must provide the name of the registry key for the public key");
 
-            string publicKeyXML;
+            string keyXml;
 
             using (StreamReader reader = new StreamReader(privateKeyPath))
             {
-                publicKeyXML = reader.ReadToEnd();
+                keyXml = reader.ReadToEnd();
             }
 
             System.Security.Cryptography.CspParameters cspParams = new System.Security.Cryptography.CspParameters(1);
@@ -380,7 +380,7 @@ namespace Cyrivik.Dropbox.HelpingExtensions
                 using System.Security.Cryptography.RSACryptoServiceProvider rsa = new System.Security.Cryptography.RSACryptoServiceProvider(cspParams);
                 // The XML must carry private parameters, as written by ToXmlString(true); with a
                 // public-only key Decrypt fails and the method returns an empty string.
-                rsa.FromXmlString(publicKeyXML);
+                rsa.FromXmlString(keyXml);
 
                 byte[] cipherbytes = Convert.FromBase64String(decryptValue);
                 byte[] decryptedBytes = rsa.Decrypt(cipherbytes, false);

@@ -69,16 +69,16 @@ namespace Cyrivik.Dropbox.Setup.Support
             // saved, and finds no files when an install failed before saving one.
             if (string.Compare(ngenCommand, "install", StringComparison.OrdinalIgnoreCase) == 0)
             {
-                var Arg = Context.Parameters["Args"];
-                if (string.IsNullOrEmpty(Arg))
+                var fileList = Context.Parameters["Args"];
+                if (string.IsNullOrEmpty(fileList))
                     throw new InstallException("No arguments specified");
 
                 // For example, "a.exe;lib\b.dll" becomes two entries, and each one gets its own
                 // ngen run.
-                var args = Arg.Split(new char[] { ';' });
-                savedState.Add("NgenCAArgs", args);
+                var fileNames = fileList.Split(new char[] { ';' });
+                savedState.Add("NgenCAArgs", fileNames);
             }
-            var args2 = (string[])savedState["NgenCAArgs"] ?? new string[0];
+            var savedFileNames = (string[])savedState["NgenCAArgs"] ?? new string[0];
 
             // Ngen is taken from the running runtime's directory, so images are built for that
             // framework.
@@ -86,24 +86,24 @@ namespace Cyrivik.Dropbox.Setup.Support
 
             string ngenFilepath = Path.Combine(runtimeDirectory, "ngen.exe");
 
-            for (int i = 0; i < args2.Length; i++)
+            for (int i = 0; i < savedFileNames.Length; i++)
             {
-                var fileName = args2[i];
+                var fileName = savedFileNames[i];
                 // A relative entry resolves against the current working directory through
                 // FullName.
                 var info = new FileInfo(fileName);
 
                 // This produces, for example, install "C:\App\a.exe", with the path quoted so
                 // spaces survive.
-                string args = string.Format("{0} \"{1}\"", ngenCommand, info.FullName);
+                string ngenArguments = string.Format("{0} \"{1}\"", ngenCommand, info.FullName);
 
-                ProcessStartInfo startInfo = new ProcessStartInfo(ngenFilepath,args);
+                ProcessStartInfo startInfo = new ProcessStartInfo(ngenFilepath,ngenArguments);
                 startInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
                 Process proc = null;
                 try
                 {
-                    Context.LogMessage(string.Format(">>>> ngenCA: {0}{1}", ngenFilepath, args));
+                    Context.LogMessage(string.Format(">>>> ngenCA: {0}{1}", ngenFilepath, ngenArguments));
                     proc = Process.Start(startInfo);
                     // Runs are sequential; only failure to start or wait becomes an
                     // InstallException, and the exit code is not examined.
