@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Runs the example of the library calls that the program's windows don't reach (PLAN job 18).
+# Runs the example of the library calls that the program's windows don't reach.
 set -uo pipefail
 cd "$(dirname "$0")/.."
 . scripts/env.sh

@@ -1,12 +1,12 @@
 /*
- * LibraryExample: shows, once each, the library calls that the program's own windows never reach
- * (PLAN job 18), and prints to the console what happened:
- *   004 DialogManager (Information, Warning, Error with an Exception, Question, ShowInputStringDialog)
- *   005 StringExtensions (formatting, password strength, RSA by key container and by XML key file,
+ * LibraryExample: shows, once each, the library calls that the program's own windows never reach,
+ * and prints to the console what happened:
+ *   DialogBoxes: DialogManager (Information, Warning, Error with an Exception, Question, ShowInputStringDialog)
+ *   HelpingExtensions: StringExtensions (formatting, password strength, RSA by key container and by XML key file,
  *       native Encrypt/Decrypt through libldmsinst.so), LinqExtensions.ByHierarchy, InvokeExtensions
- *   002 FileChangeMonitor, NativeTreeView, RadTreeViewCustom (slow second click renames),
+ *   BaseControls: FileChangeMonitor, NativeTreeView, RadTreeViewCustom (slow second click renames),
  *       FileGridView, GridProgressCellElement
- *   003 BaseRadCenterForm, BaseRadDialogForm; 001 AppSettings Save/Load (internal: by reflection)
+ *   BaseForms: BaseRadCenterForm, BaseRadDialogForm; the program: AppSettings Save/Load (internal: by reflection)
  * Modal windows are answered by a WinForms Timer, so the example runs unattended and exits 0
  * when every step worked (1 otherwise). Run under Linux: xvfb-run -a mono LibraryExample.exe
  */
@@ -224,7 +224,7 @@ namespace LibraryExample
                 }
             });
 
-            Step("AppSettings Save/Load (001, internal, by reflection)", () =>
+            Step("AppSettings Save/Load (the program's, internal, by reflection)", () =>
             {
                 var type = Type.GetType("Cyrivik.Dropbox.AppSettings, Cyrivik.Dropbox", true);
                 const BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic;

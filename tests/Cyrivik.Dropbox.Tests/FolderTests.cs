@@ -1,4 +1,4 @@
-// Jobs 3, 4, 5, 6 and 9: browse, create, rename, delete, move; the refusals they rest on.
+// Browse, create, rename, delete, move; the refusals they rest on.
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,7 +9,7 @@ namespace Cyrivik.Dropbox.Tests
 {
     public class FolderTests : UiTest
     {
-        // Job 3: a click lists the folder into the tree (unreadable folders hidden) and its files into the
+        // A click lists the folder into the tree (unreadable folders hidden) and its files into the
         // grid, with path, info and rights; clicking it again lists it again (the folder lock was released).
         [Fact]
         public void ClickFolder_ListsTreeGridPathAndInfo_AgainAndAgain()
@@ -32,7 +32,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.True(pad.Label_Info_04.Visible);
         }
 
-        // Job 4: Add Folder at a space root and in a writable folder.
+        // Add Folder at a space root and in a writable folder.
         [Theory]
         [InlineData("Company Space", "RadContextMenuTreeRoot_Add", "Company/New")]
         [InlineData("Company Space/Reports", "RadContextMenuTreeFolder_Add", "Company/Reports/New")]
@@ -45,7 +45,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Empty(Boxes);
         }
 
-        // Jobs 4 and 5: refused before any request: a folder at Shared's root, an empty or unchanged new name
+        // Refused before any request: a folder at Shared's root, an empty or unchanged new name
         // (shown as an error, for a file too).
         [Theory]
         [InlineData("Shared Space", "RadContextMenuTreeRoot_Add", null, "Cannot create a folder at share's root.")]
@@ -63,7 +63,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Equal(typed == null ? 1 : 0, Answer.Pending);   // Shared's root is refused before asking
         }
 
-        // Job 5: rename a folder from the tree menu and a file from the grid's context menu.
+        // Rename a folder from the tree menu and a file from the grid's context menu.
         [Fact]
         public void Rename_FolderFromTree_FileFromGrid()
         {
@@ -78,7 +78,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Empty(Boxes);
         }
 
-        // Job 5 rule: when the server refuses a rename, the node gets its old text back.
+        // When the server refuses a rename, the node gets its old text back.
         [Fact]
         public void Rename_RefusedByServer_RestoresTheNodeText()
         {
@@ -91,7 +91,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.StartsWith("Rename failed.", Boxes[0]);
         }
 
-        // Job 6: the Delete key deletes the selected folder after Yes; File menu Delete deletes the ticked files.
+        // The Delete key deletes the selected folder after Yes; File menu Delete deletes the ticked files.
         [Fact]
         public void Delete_FolderByKeyAfterYes_AndTickedFiles()
         {
@@ -111,7 +111,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Equal(2, Boxes.Count);   // the two questions
         }
 
-        // Job 9: dragging a folder onto another folder of the same space moves it.
+        // Dragging a folder onto another folder of the same space moves it.
         [Fact]
         public void DragFolderOntoFolder_MovesIt()
         {
@@ -122,7 +122,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Empty(Boxes);
         }
 
-        // Job 9 rule: spaces cannot be moved or be targets; no moves in Shared or across spaces.
+        // Spaces cannot be moved or be targets; no moves in Shared or across spaces.
         [Theory]
         [InlineData("Company Space", "Shared Space/Team", "Cannot move space.")]
         [InlineData("Company Space/Reports", "Company Space", "Cannot move to/from space.")]

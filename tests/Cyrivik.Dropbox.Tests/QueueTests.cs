@@ -1,4 +1,4 @@
-// Jobs 13 and 16: version check; task queue, task count, log, About, Exit; TaskQueue's rules.
+// Version check; task queue, task count, log, About, Exit; TaskQueue's rules.
 using System;
 using System.IO;
 using System.Linq;
@@ -14,7 +14,7 @@ namespace Cyrivik.Dropbox.Tests
 {
     public class QueueTests : UiTest
     {
-        // Job 13: after sign-in a newer version opens NewVersionAvailable with the notes; its link opens the
+        // After sign-in a newer version opens NewVersionAvailable with the notes; its link opens the
         // browser (the registry's htmlfile command, here the stand-in that records the address).
         [Fact]
         public void NewerVersion_ShowsNotes_LinkOpensTheBrowser()
@@ -42,7 +42,7 @@ namespace Cyrivik.Dropbox.Tests
             Environment.SetEnvironmentVariable("BROWSER_STANDIN_LOG", log);
         }
 
-        // Job 16: a task is a queue row whose progress cell follows its progress, the status bar counts the
+        // A task is a queue row whose progress cell follows its progress, the status bar counts the
         // tasks, the log tab records start and end, and a finished task leaves the queue.
         [Fact]
         public void TaskQueue_ProgressCellCountAndLog()
@@ -63,7 +63,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.StartsWith("<html>Cyrivik Dropbox connected.", pad.RadTextLog.Text);   // nothing cut from a short log
         }
 
-        // Job 16: About opens with the version; Exit closes the main window.
+        // About opens with the version; Exit closes the main window.
         [Fact]
         public void About_Opens_Exit_Closes()
         {
@@ -76,7 +76,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.True(pad.IsDisposed || !pad.Visible);
         }
 
-        // Job 16 rule: progress is clamped to 0..100 with a matching status.
+        // Progress is clamped to 0..100 with a matching status.
         [Theory]
         [InlineData(-5, 0, "Ready!")]
         [InlineData(40, 40, "Working...")]
@@ -88,7 +88,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Equal(status, task.Status);
         }
 
-        // Job 16 rule: a result completes the task, or shows the failure's message as its status.
+        // A result completes the task, or shows the failure's message as its status.
         [Theory]
         [InlineData(true, "Complete!")]
         [InlineData(false, "The disk is full.")]

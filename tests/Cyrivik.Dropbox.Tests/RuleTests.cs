@@ -1,5 +1,5 @@
-// Library rules the jobs rest on: file size text (grid, space info), password strength (005); job 18's
-// AppSettings, FileChangeMonitor and RadTreeViewCustom (002).
+// Library rules the program rests on: file size text (grid, space info), password strength
+// (HelpingExtensions); AppSettings, FileChangeMonitor and RadTreeViewCustom (BaseControls).
 using System.Drawing;
 using System.Globalization;
 using System.IO;
@@ -45,7 +45,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Equal(strong, password.IsPasswordStrong());
         }
 
-        // Job 18: AppSettings.Save writes the listed properties (a space after a comma or not), Load sets them back.
+        // AppSettings.Save writes the listed properties (a space after a comma or not), Load sets them back.
         [Fact]
         public void AppSettings_SaveThenLoad_RestoresEveryListedProperty()
         {
@@ -55,7 +55,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Equal("saved|box", loaded.Text + "|" + loaded.Name);
         }
 
-        // Job 18: FileChangeMonitor raises Created for a new file in the watched folder.
+        // FileChangeMonitor raises Created for a new file in the watched folder.
         [Fact]
         public void FileChangeMonitor_RaisesCreated()
         {
@@ -67,7 +67,7 @@ namespace Cyrivik.Dropbox.Tests
             Pump.Until(() => created == "new.txt", 10);
         }
 
-        // Job 18: RadTreeViewCustom renames on a slow second click of the selected node, not when another
+        // RadTreeViewCustom renames on a slow second click of the selected node, not when another
         // node was clicked in between.
         [Theory]
         [InlineData(false, true)]

@@ -1,4 +1,4 @@
-// Job 17: the setup custom action, driven as examples/SetupExample drives it in the installer's place.
+// The setup custom action, driven as examples/SetupExample drives it in the installer's place.
 using System;
 using System.Collections;
 using System.Configuration.Install;

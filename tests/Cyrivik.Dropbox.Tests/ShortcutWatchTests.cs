@@ -1,4 +1,4 @@
-// Jobs 10 and 15: desktop shortcuts, watches.
+// Desktop shortcuts, watches.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -13,7 +13,7 @@ namespace Cyrivik.Dropbox.Tests
 {
     public class ShortcutWatchTests : UiTest
     {
-        // Job 10: a desktop shortcut for a space or a folder starts this program with /upload for it and is
+        // A desktop shortcut for a space or a folder starts this program with /upload for it and is
         // recorded in CreatedShortcuts.xml.
         [Theory]
         [InlineData("Company Space", "RadContextMenuTreeRoot_Shortcut_Desktop", "Company space at Cyrivik", "/upload [share=Company|folder=0|shareid=0]")]
@@ -28,7 +28,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Empty(Boxes);
         }
 
-        // Job 15: Manage Watches adds a watch through NewWatch (local folder + remote folder), Save writes
+        // Manage Watches adds a watch through NewWatch (local folder + remote folder), Save writes
         // WatchStorage.xml, and the watch starts a FileSystemWatcher on the local folder.
         [Fact]
         public void ManageWatches_AddSave_StartsWatching()
@@ -56,7 +56,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Empty(Boxes);
         }
 
-        // Job 15 rule: NewWatch reports a space whose listing fails on the server (here its store can't be read).
+        // NewWatch reports a space whose listing fails on the server (here its store can't be read).
         [Fact]
         public void NewWatch_ReportsAFailedSpaceListing()
         {
@@ -72,7 +72,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Equal(3, Boxes.Count(b => b.Contains("Error while loading spaces.")));
         }
 
-        // Job 15 rule: saved watches come back at sign-in, and only existing local folders are watched.
+        // Saved watches come back at sign-in, and only existing local folders are watched.
         [Fact]
         public void SavedWatches_AreLoadedAtSignIn()
         {

@@ -1,4 +1,4 @@
-// Jobs 1, 2 and 12: start, sign in / log off, /uninstall; LoginForm's refusals.
+// Start, sign in / log off, /uninstall; LoginForm's refusals.
 using System;
 using System.IO;
 using System.Linq;
@@ -10,7 +10,7 @@ namespace Cyrivik.Dropbox.Tests
 {
     public class StartTests : UiTest
     {
-        // Job 1: Main runs LaunchPad as the main form; the sign-in window comes first; Cancel ends the program.
+        // Main runs LaunchPad as the main form; the sign-in window comes first; Cancel ends the program.
         [Fact]
         public void Start_AsksToSignInFirst_AndCancelEndsTheProgram()
         {
@@ -25,7 +25,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Contains("Unhandled on the UI thread", Assert.Single(Boxes));
         }
 
-        // Job 2: the status bar names the user; guests see only Shared, users without a personal space no My Space.
+        // The status bar names the user; guests see only Shared, users without a personal space no My Space.
         [Theory]
         [InlineData("demo", "Demo User (demo) @ UTC", "Company Space|My Space|Shared Space")]
         [InlineData("guest", "Guest Visitor (guest) @ UTC", "Shared Space")]
@@ -38,7 +38,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Empty(Boxes);
         }
 
-        // Job 2: remembered credentials sign in without asking; Log Off asks again and shows the next user's spaces.
+        // Remembered credentials sign in without asking; Log Off asks again and shows the next user's spaces.
         [Fact]
         public void RememberedUser_SignsInAtOnce_AndLogOffAsksAgain()
         {

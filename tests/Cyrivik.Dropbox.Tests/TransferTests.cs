@@ -1,4 +1,4 @@
-// Jobs 7, 8, 11 and 14: download, upload (drops), /upload from a second launch, allowed extensions.
+// Download, upload (drops), /upload from a second launch, allowed extensions.
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
@@ -12,7 +12,7 @@ namespace Cyrivik.Dropbox.Tests
 {
     public class TransferTests : UiTest
     {
-        // Job 7: a folder (as the tree menu passes it) or a whole space (as the space menu builds it) is
+        // A folder (as the tree menu passes it) or a whole space (as the space menu builds it) is
         // downloaded recursively, mirroring the subfolders. Mono's FolderBrowserDialog writes into the real
         // home (~/.mono, HOME is read at start), so the test calls the method behind the dialog.
         [Theory]
@@ -28,7 +28,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Empty(Boxes);
         }
 
-        // Job 7 rule: only paths that stay inside the chosen folder are written to.
+        // Only paths that stay inside the chosen folder are written to.
         [Theory]
         [InlineData("/tmp/a", "/tmp/a", true)]
         [InlineData("/tmp/a", "/tmp/a/b/c", true)]
@@ -39,7 +39,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Equal(inside, Ui.Call(typeof(LaunchPad), "IsInsideFolder", folder, path));
         }
 
-        // Job 8: files and folders dropped on the tree or the grid are uploaded (folders recursively, only
+        // Files and folders dropped on the tree or the grid are uploaded (folders recursively, only
         // allowed extensions) into the folder shown, which is then listed again.
         [Theory]
         [InlineData(true)]
@@ -71,7 +71,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Empty(Boxes);
         }
 
-        // Job 14: the server's list replaces the saved one: file dialog filter, upload check, saved setting.
+        // The server's list replaces the saved one: file dialog filter, upload check, saved setting.
         [Fact]
         public void AllowedExtensions_FromTheServer()
         {
