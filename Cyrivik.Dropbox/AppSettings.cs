@@ -17,11 +17,11 @@ namespace Cyrivik.Dropbox
 {
 	internal static class AppSettings
     {
-        internal static void Save(object src, string targ, string fileName)
+        internal static void Save(object src, string propertyNames, string fileName)
 		{
 			// The comma-separated list picks the properties, for example "Width,Height". Each
 			// dictionary key is the trimmed name, the same name the property is looked up by.
-			string[] properties = targ.Split(',');
+			string[] properties = propertyNames.Split(',');
 			Dictionary<string, object> items = new Dictionary<string, object>();
             Type type = src.GetType();
 
@@ -50,10 +50,9 @@ namespace Cyrivik.Dropbox
 
 		}
 
-        internal static void Load(object tar, string fileName)
+        internal static void Load(object targetObject, string fileName)
 		{
 			Dictionary<string, object> items = new Dictionary<string, object>();
-            Type type = tar.GetType();
 			try
 			{
 				IsolatedStorageFile isoStore = IsolatedStorageFile.GetUserStoreForAssembly();
@@ -77,7 +76,7 @@ namespace Cyrivik.Dropbox
                     // Each entry is set on its own. A key with no property, or a deserialized
                     // value whose type does not fit the property, is skipped without affecting the
                     // rest.
-                    tar.GetType().GetProperty(item.Key).SetValue(tar, item.Value, null);
+                    targetObject.GetType().GetProperty(item.Key).SetValue(targetObject, item.Value, null);
                 }
                 catch (Exception )
                 { }

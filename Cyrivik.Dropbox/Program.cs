@@ -61,10 +61,10 @@ namespace Cyrivik.Dropbox
 
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
-			var t		= sender as Thread ?? Thread.CurrentThread;
+			var thread		= sender as Thread ?? Thread.CurrentThread;
 			var caught = e.Exception;
-			var s		= string.Format("Thread ID: {0} [ {1} ]", t.ManagedThreadId, caught.Message);
-			DialogManager.ShowDialog(DialogTypeEnum.Error, "Dropbox", s, caught);
+			var message		= string.Format("Thread ID: {0} [ {1} ]", thread.ManagedThreadId, caught.Message);
+			DialogManager.ShowDialog(DialogTypeEnum.Error, "Dropbox", message, caught);
         }
 
     }

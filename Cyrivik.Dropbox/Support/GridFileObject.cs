@@ -54,7 +54,7 @@ namespace Cyrivik.Dropbox.Support
         /// Scales the stored value by 1024, so a stored 5 shows as 5120, while a null size stays
         /// null rather than becoming 0.
         /// </summary>
-        public int? FileSize { get{ return this.InternalObject.FileSize == null ? (int?)null : this.InternalObject.FileSize * 1024; } }
+        public int? FileSize { get{ return this.InternalObject.FileSize == null ? null : this.InternalObject.FileSize * 1024; } }
         public int? FileVersion { get { return this.InternalObject.ObjectVersion; } }
         public DateTime? CreatedOn { get { return this.InternalObject.CreatedOn; } }
         public string CreatedBy { get { return this.InternalObject.CreatedBy; } }

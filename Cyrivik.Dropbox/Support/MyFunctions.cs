@@ -49,12 +49,12 @@ namespace Cyrivik.Dropbox.Support
 
                 DataSet SetupDS = new DataSet();
 
-                using (DataTable t = SetupDS.Tables.Add("WatchSet"))
+                using (DataTable seedTable = SetupDS.Tables.Add("WatchSet"))
                 {
-                    t.Columns.Add(new DataColumn("OID", typeof(System.Guid)));
-                    t.Columns.Add(new DataColumn("CyrivikFolderID", typeof(int)));
-                    t.Columns.Add(new DataColumn("CyrivikFolderPath", typeof(string)));
-                    t.Columns.Add(new DataColumn("LocalFolderPath", typeof(string)));
+                    seedTable.Columns.Add(new DataColumn("OID", typeof(System.Guid)));
+                    seedTable.Columns.Add(new DataColumn("CyrivikFolderID", typeof(int)));
+                    seedTable.Columns.Add(new DataColumn("CyrivikFolderPath", typeof(string)));
+                    seedTable.Columns.Add(new DataColumn("LocalFolderPath", typeof(string)));
                 }
 
                 SetupDS.WriteXml(SetupPath);
@@ -75,9 +75,9 @@ namespace Cyrivik.Dropbox.Support
 
                 DataSet SetupDS = new DataSet();
 
-                using (DataTable t = SetupDS.Tables.Add("CShortcut"))
+                using (DataTable seedTable = SetupDS.Tables.Add("CShortcut"))
                 {
-                    t.Columns.Add(new DataColumn("ShortcutLocation", typeof(string)));
+                    seedTable.Columns.Add(new DataColumn("ShortcutLocation", typeof(string)));
                 }
 
                 SetupDS.WriteXml(SetupPath);
@@ -88,7 +88,7 @@ namespace Cyrivik.Dropbox.Support
         /// Builds the same four-column WatchSet layout the check and load paths use, so saved files
         /// keep one column set.
         /// </summary>
-        static DataSet GenerarteWatchDataSet()
+        static DataSet GenerateWatchDataSet()
         {
             DataSet WatchDataSet = new DataSet();
 
@@ -158,7 +158,7 @@ namespace Cyrivik.Dropbox.Support
         /// </summary>
         internal static void SaveWatchesInformation(RadListDataItemCollection _Source)
         {
-            DataSet WatchDataSet = GenerarteWatchDataSet();
+            DataSet WatchDataSet = GenerateWatchDataSet();
 
             foreach (DescriptionTextListDataItem _Data in _Source)
             {
@@ -195,18 +195,18 @@ namespace Cyrivik.Dropbox.Support
                 // This covers the first call, when the seeded file reads back with no table.
                 if (!(_Shortcuts.Tables.Count > 0))
                 {
-                    using (DataTable WatchTable = _Shortcuts.Tables.Add("CShortcut"))
+                    using (DataTable ShortcutTable = _Shortcuts.Tables.Add("CShortcut"))
                     {
-                        WatchTable.Columns.Add(new DataColumn("ShortcutLocation", typeof(string)));
+                        ShortcutTable.Columns.Add(new DataColumn("ShortcutLocation", typeof(string)));
                     }
                 }
 
                 // Rows are appended without checking for the same path, so recreating a shortcut
                 // adds a second entry for it.
-                DataRow WatchRow = _Shortcuts.Tables[0].NewRow();
-                WatchRow["ShortcutLocation"] = ShortcutLocation;
+                DataRow ShortcutRow = _Shortcuts.Tables[0].NewRow();
+                ShortcutRow["ShortcutLocation"] = ShortcutLocation;
 
-                _Shortcuts.Tables[0].Rows.Add(WatchRow);
+                _Shortcuts.Tables[0].Rows.Add(ShortcutRow);
 
                 _Shortcuts.WriteXml(SetupPath);
             }
@@ -288,9 +288,9 @@ namespace Cyrivik.Dropbox.Support
             // Takes the text between the first pair of double quotes. For a command like
             // "C:\Apps\browser.exe" -url "%1", the split gives an empty first piece, then
             // C:\Apps\browser.exe at index 1. A command with no quotes makes the index throw.
-            string s = (string)regKey.GetValue(null, null);
+            string openCommand = (string)regKey.GetValue(null, null);
             regKey.Close();
-            return s.Split(new char[] { '"' })[1];
+            return openCommand.Split(new char[] { '"' })[1];
         }
 
     }

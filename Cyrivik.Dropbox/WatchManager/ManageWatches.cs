@@ -40,10 +40,10 @@ namespace Cyrivik.Dropbox.WatchManager
             try
             {
                 if (SessionLifetimeStuff.CurrentWatchSet == null)                       { return;    }
-                if (Convert.ToInt32(SessionLifetimeStuff.CurrentWatchSet.Count) <= 0)   { return;    }
+                if (SessionLifetimeStuff.CurrentWatchSet.Count <= 0)   { return;    }
 
 
-                foreach(WatchSetEntity currentWatchSet in SessionLifetimeStuff.CurrentWatchSet)
+                foreach(WatchSetEntity watchEntity in SessionLifetimeStuff.CurrentWatchSet)
                 {
                     // Each item keeps the remote path as text, the local path as description, the
                     // OID as value and the remote folder ID in the tag, so saving can rebuild the
@@ -51,10 +51,10 @@ namespace Cyrivik.Dropbox.WatchManager
                     ListOfWatches.Items.Add(new DescriptionTextListDataItem
                     {
                         Image           = Resources.Sync_01_24x24,
-                        Text            = currentWatchSet.CyrivikFolderPath,
-                        DescriptionText = currentWatchSet.LocalFolderPath,
-                        Value           = currentWatchSet.OID,
-                        Tag             = currentWatchSet.CyrivikFolderID
+                        Text            = watchEntity.CyrivikFolderPath,
+                        DescriptionText = watchEntity.LocalFolderPath,
+                        Value           = watchEntity.OID,
+                        Tag             = watchEntity.CyrivikFolderID
                     });
                 }
             }

@@ -205,7 +205,7 @@ namespace Cyrivik.Dropbox.WatchManager
             this.RootElement.ApplyShapeToControl = true;
             this.Tag = "New Watch";
             this.Text = "Base Center Form | cloudfiles.example";
-            this.Load += new System.EventHandler(this.ManageWatches_Load);
+            this.Load += new System.EventHandler(this.NewWatch_Load);
             ((System.ComponentModel.ISupportInitialize)(this.ButtonAccept)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PanelContainer)).EndInit();
             this.PanelContainer.ResumeLayout(false);

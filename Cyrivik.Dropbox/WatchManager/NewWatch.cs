@@ -26,7 +26,7 @@ namespace Cyrivik.Dropbox.WatchManager
         #endregion
 
         #region "Variables"
-        private DescriptionTextListDataItem cg;
+        private DescriptionTextListDataItem newWatchSet;
         /// <summary>
         /// The layout matches the native SHFILEINFO structure, and the fixed string sizes of 256
         /// and 80 must stay as they are, or SizeOf gives the wrong cbFileInfo.
@@ -64,8 +64,8 @@ namespace Cyrivik.Dropbox.WatchManager
         #region "Properties"
         public DescriptionTextListDataItem NewWatchSet
         {
-            get { return cg; }
-            set { cg = value; }
+            get { return newWatchSet; }
+            set { newWatchSet = value; }
         }
         #endregion
 
@@ -75,7 +75,7 @@ namespace Cyrivik.Dropbox.WatchManager
             InitializeComponent();
         }
 
-        private void ManageWatches_Load(object sender, EventArgs e)
+        private void NewWatch_Load(object sender, EventArgs e)
         {
             LocalTree();
             CyrivikTree();
@@ -254,8 +254,8 @@ namespace Cyrivik.Dropbox.WatchManager
             {
                 // Drive roots such as "C:\" are used both as the text and as the Tag, so
                 // NodesNeeded can list them like any other folder.
-                RadTreeNode r = new RadTreeNode(Drive) { Tag = Drive };
-                myComputerNode.Nodes.Add(r); ;
+                RadTreeNode driveNode = new RadTreeNode(Drive) { Tag = Drive };
+                myComputerNode.Nodes.Add(driveNode);
             });
             ///At last add this custom node element to our tree.
             TreeViewLocal.Nodes.Add(myComputerNode);
@@ -273,7 +273,7 @@ namespace Cyrivik.Dropbox.WatchManager
         private void TreeViewLocal_NodesNeeded(object sender, NodesNeededEventArgs e)
         {
             #region "Local Variables"
-            string sAttributes;
+            string folderPath;
             string[] dirs;
             #endregion
             try
@@ -283,8 +283,8 @@ namespace Cyrivik.Dropbox.WatchManager
                 if (e.Parent != null && e.Parent.Tag != null)
                 {
                     #region "If you have access"
-                    sAttributes = e.Parent.Tag.ToString();
-                    if (Directory.Exists(sAttributes))
+                    folderPath = e.Parent.Tag.ToString();
+                    if (Directory.Exists(folderPath))
                     {
                         #region "Try-Catch-Statement"
                         try
@@ -292,7 +292,7 @@ namespace Cyrivik.Dropbox.WatchManager
                             // Lists only the folder's direct children. Each child gets its full
                             // path as its Tag, so the same handler can expand it later when it is
                             // opened.
-                            dirs = Directory.GetDirectories(sAttributes);
+                            dirs = Directory.GetDirectories(folderPath);
                             Array.ForEach(dirs, delegate(string oneDirectory)
                             {
                                 RadTreeNode _node = new RadTreeNode(Path.GetFileName(oneDirectory)) { Tag = oneDirectory };
@@ -334,7 +334,7 @@ namespace Cyrivik.Dropbox.WatchManager
                     // The result is thrown away; the call only probes the folder, so a folder the
                     // user cannot read raises UnauthorizedAccessException and shows an error as
                     // soon as it is selected.
-                    string[] dirs = Directory.GetDirectories(e.Node.Tag.ToString());
+                    Directory.GetDirectories(e.Node.Tag.ToString());
                 }
                 // A node that already has children is expanded when it is selected, so a single
                 // click is enough to open it.
@@ -368,7 +368,7 @@ namespace Cyrivik.Dropbox.WatchManager
                     // Asks the shell for the small icon of the path in Tag. shinfo is a field
                     // shared by every formatting call, so the handle in it is only good until the
                     // next call.
-                    IntPtr condition = SHGetFileInfo(e.Node.Tag.ToString(), 0, ref shinfo, System.Runtime.InteropServices.Marshal.SizeOf(shinfo), SHGFI_ICON | SHGFI_SMALLICON);
+                    SHGetFileInfo(e.Node.Tag.ToString(), 0, ref shinfo, System.Runtime.InteropServices.Marshal.SizeOf(shinfo), SHGFI_ICON | SHGFI_SMALLICON);
                     // ToBitmap copies the icon into a managed bitmap, and that copy is what lets
                     // DestroyIcon free the native handle on the next line without losing the
                     // image.
@@ -439,7 +439,7 @@ namespace Cyrivik.Dropbox.WatchManager
                 #region "build New Thing"
                 // Every accepted dialog gets a fresh Guid as the item's Value, so the same pair of
                 // folders picked twice gives two separate items.
-                var guID = Guid.NewGuid();
+                var watchOid = Guid.NewGuid();
                 // Group nodes such as "Favorites", "Libraries" and "Computer" have no Tag, so
                 // picking one makes ToString throw here, and the catch below reports it.
                 var LocalPath = TreeViewLocal.SelectedNode.Tag.ToString();
@@ -449,16 +449,16 @@ namespace Cyrivik.Dropbox.WatchManager
                 var RemoteID = (TreeViewSpaces.SelectedNode.Tag as FileSystemObject).Id;
                 // The watch text is the node's display path in the server tree, built from node
                 // texts rather than server ids; RemoteID in Tag is what identifies the folder.
-                var LocalNodeOnly = TreeViewSpaces.SelectedNode.FullPath;
-                var newMainProfile = new DescriptionTextListDataItem
+                var RemotePath = TreeViewSpaces.SelectedNode.FullPath;
+                var newWatchItem = new DescriptionTextListDataItem
                     {Image = Properties.Resources.Sync_01_24x24,
-                    Text = LocalNodeOnly,
+                    Text = RemotePath,
                     DescriptionText = LocalPath,
-                    Value = guID, Tag = RemoteID};
+                    Value = watchOid, Tag = RemoteID};
                 #endregion
                 // The caller reads NewWatchSet only after DialogResult is OK; on any early return
                 // it keeps its earlier value, which is null for a new dialog.
-                NewWatchSet = newMainProfile;
+                NewWatchSet = newWatchItem;
                 DialogResult = DialogResult.OK;
                 Close();
             }

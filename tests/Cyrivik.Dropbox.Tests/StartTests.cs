@@ -79,7 +79,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.True(login.Visible);
         }
 
-        // Job 12: /uninstall=<code> hands the code to msiexec (missing here: the error path) and ends without a window.
+        // /uninstall=<code> hands the code to msiexec (missing here: the error path) and ends without a window.
         [Fact]
         public void Uninstall_EndsWithoutAnyWindow()
         {

@@ -59,7 +59,7 @@ namespace Cyrivik.Dropbox.Tests
             Assert.Empty(Boxes);
         }
 
-        // Job 11: "/upload [share=..|folder=..|shareid=..] files..." handed over by a second launch.
+        // "/upload [share=..|folder=..|shareid=..] files..." handed over by a second launch.
         [Fact]
         public void UploadArguments_FromASecondLaunch()
         {
