@@ -137,7 +137,7 @@ namespace Cyrivik.Dropbox.Shared
         {
             // Folder will be created automatically
 
-            DirectoryInfo TargetDir = new DirectoryInfo(string.Format(@"{0}", LocalDownloadFolder));
+            DirectoryInfo TargetDir = new DirectoryInfo(LocalDownloadFolder);
 
             // Creates the target directory when it is missing, so files from the grid can be saved
             // there directly.
@@ -166,7 +166,7 @@ namespace Cyrivik.Dropbox.Shared
         /// </summary>
         private void DownloadFolder(FileSystemObject CyrivikFolderToDownload, string LocalDownloadFolder, bool ActRecursively)
         {
-            FileSystemObjectCollection ResponseList = new FileSystemObjectCollection();
+            FileSystemObjectCollection DocumentsToDownload = new FileSystemObjectCollection();
 
             // Folder will be created automatically
 
@@ -221,7 +221,7 @@ namespace Cyrivik.Dropbox.Shared
                             // files that share a folder do not need a separate check.
                             Directory.CreateDirectory(FSO.BasePath);
 
-                            ResponseList.Add(FSO);
+                            DocumentsToDownload.Add(FSO);
                         }
                     }
 
@@ -238,7 +238,7 @@ namespace Cyrivik.Dropbox.Shared
                         // actually started.
                         newTaskQueue.TotalItems = fsoListLength;
 
-                        foreach (FileSystemObject FSO in ResponseList)
+                        foreach (FileSystemObject FSO in DocumentsToDownload)
                         {
                             if (FSO.ObjectType != FileSystemObjectType.Document || !FSO.CanDownload)
                                 continue;
@@ -630,9 +630,9 @@ namespace Cyrivik.Dropbox.Shared
 
                 FileInfo FileToUpload = new FileInfo(this.OpenFileDialogMain.FileName);
 
-                FileSystemObject MyFSO = ExtractFSO(this.TreeViewSpaces.SelectedNode);
+                FileSystemObject TargetFSO = ExtractFSO(this.TreeViewSpaces.SelectedNode);
 
-                this.UploadFile(MyFSO.FileSystemType.ToString(), MyFSO.ShareId, MyFSO.Id, FileToUpload);
+                this.UploadFile(TargetFSO.FileSystemType.ToString(), TargetFSO.ShareId, TargetFSO.Id, FileToUpload);
             }
             catch (Exception Ex)
             {

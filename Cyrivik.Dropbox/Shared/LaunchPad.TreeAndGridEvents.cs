@@ -261,15 +261,15 @@ namespace Cyrivik.Dropbox.Shared
                 {
                     // GetAttributes throws when a dropped path no longer exists, which ends the
                     // whole loop.
-                    FileAttributes fAttr = System.IO.File.GetAttributes(DraggedFileAndFolder);
+                    FileAttributes DraggedAttributes = System.IO.File.GetAttributes(DraggedFileAndFolder);
                     DirectoryInfo SrcDir = new DirectoryInfo(DraggedFileAndFolder);
-                    FileSystemObject ThisFSO = ExtractFSO(TreeViewSpaces.SelectedNode);
+                    FileSystemObject TargetFSO = ExtractFSO(TreeViewSpaces.SelectedNode);
 
                     // Directories keep their own name as the target folder name; anything else is
                     // uploaded as a single file.
-                    if ((fAttr & FileAttributes.Directory) == FileAttributes.Directory)
-                        UploadFile(ThisFSO.FileSystemType.ToString(), ThisFSO.ShareId, ThisFSO.Id, SrcDir.Name, SrcDir);
-                    else UploadFile(ThisFSO.FileSystemType.ToString(), ThisFSO.ShareId, ThisFSO.Id, new FileInfo(DraggedFileAndFolder));
+                    if ((DraggedAttributes & FileAttributes.Directory) == FileAttributes.Directory)
+                        UploadFile(TargetFSO.FileSystemType.ToString(), TargetFSO.ShareId, TargetFSO.Id, SrcDir.Name, SrcDir);
+                    else UploadFile(TargetFSO.FileSystemType.ToString(), TargetFSO.ShareId, TargetFSO.Id, new FileInfo(DraggedFileAndFolder));
                 });
             }
             catch (Exception excp)
@@ -369,27 +369,27 @@ namespace Cyrivik.Dropbox.Shared
             e.ToolTipText = String.Empty;
         }
 
-        void TreeNodeClickMain(RadTreeNode e)
+        void TreeNodeClickMain(RadTreeNode ClickedNode)
         {
             // A node with no Tag loads nothing.
-            if (e.Tag == null)
+            if (ClickedNode.Tag == null)
                 return;
 
-            if (e.Tag is String)
+            if (ClickedNode.Tag is String)
             {
-                FileSystemType FSType = DetermineSpaceType(e.Tag as String);
+                FileSystemType FSType = DetermineSpaceType(ClickedNode.Tag as String);
                 // A space root loads with folder and share id 0 and no node; sub folders pass
                 // their own ids and node.
                 RetrieveFolderMutexCheck(FSType, 0, 0, null);
             }
-            else if (e.Tag is FileSystemObject)
+            else if (ClickedNode.Tag is FileSystemObject)
             {
-                FileSystemObject SelectedObject = e.Tag as FileSystemObject;
+                FileSystemObject SelectedObject = ClickedNode.Tag as FileSystemObject;
                 // Clicking a node that is not a folder does nothing.
                 if (SelectedObject.ObjectType != FileSystemObjectType.Folder)
                     return;
 
-                RetrieveFolderMutexCheck(SelectedObject.FileSystemType, SelectedObject.Id, SelectedObject.ShareId, e);
+                RetrieveFolderMutexCheck(SelectedObject.FileSystemType, SelectedObject.Id, SelectedObject.ShareId, ClickedNode);
             }
         }
 
@@ -501,16 +501,16 @@ namespace Cyrivik.Dropbox.Shared
 
                 Array.ForEach(DraggedFilesAndFolders, delegate (string DraggedFileAndFolder)
                 {
-                    FileAttributes fAttr = System.IO.File.GetAttributes(DraggedFileAndFolder);
+                    FileAttributes DraggedAttributes = System.IO.File.GetAttributes(DraggedFileAndFolder);
                     DirectoryInfo SrcDir = new DirectoryInfo(DraggedFileAndFolder);
 
                     // Identify the used node.
-                    FileSystemObject ThisFSO = ExtractFSO(GridFiles.Tag as RadTreeNode);
+                    FileSystemObject TargetFSO = ExtractFSO(GridFiles.Tag as RadTreeNode);
 
                     // Delegate upload operation based on the type of FSO.
-                    if ((fAttr & FileAttributes.Directory) == FileAttributes.Directory)
-                        UploadFile(ThisFSO.FileSystemType.ToString(), ThisFSO.ShareId, ThisFSO.Id, SrcDir.Name, SrcDir);
-                    else UploadFile(ThisFSO.FileSystemType.ToString(), ThisFSO.ShareId, ThisFSO.Id, new FileInfo(DraggedFileAndFolder));
+                    if ((DraggedAttributes & FileAttributes.Directory) == FileAttributes.Directory)
+                        UploadFile(TargetFSO.FileSystemType.ToString(), TargetFSO.ShareId, TargetFSO.Id, SrcDir.Name, SrcDir);
+                    else UploadFile(TargetFSO.FileSystemType.ToString(), TargetFSO.ShareId, TargetFSO.Id, new FileInfo(DraggedFileAndFolder));
                 });
             }
             catch (Exception excp)
@@ -530,15 +530,15 @@ namespace Cyrivik.Dropbox.Shared
             if (!cell.CanWrite)
                 throw new Exception("Selected row in grid is readonly.");
 
-            String _ExistingObjectName = cell.ObjectTitle;
-            if (DialogManager.ShowInputStringDialog("Dropbox", "Enter new file name.", ref _ExistingObjectName, this) != System.Windows.Forms.DialogResult.OK)
+            String _NewFileName = cell.ObjectTitle;
+            if (DialogManager.ShowInputStringDialog("Dropbox", "Enter new file name.", ref _NewFileName, this) != System.Windows.Forms.DialogResult.OK)
                 return;
             // A blank name or the unchanged name is rejected as an error; cancelling the dialog
             // just returns.
-            if (String.IsNullOrWhiteSpace(_ExistingObjectName) || cell.ObjectTitle.Equals(_ExistingObjectName))
+            if (String.IsNullOrWhiteSpace(_NewFileName) || cell.ObjectTitle.Equals(_NewFileName))
                 throw new Exception("Invalid name provided.");
 
-            RenameFSO(cell, _ExistingObjectName);
+            RenameFSO(cell, _NewFileName);
         }
 
         private void GridFiles_ActualDelete(FileSystemObject cell)
@@ -569,8 +569,8 @@ namespace Cyrivik.Dropbox.Shared
             }
             else if (String.Compare(dataCellElement.ColumnInfo.Name, "DocumentName", false) == 0)
             {
-                GridFileObject _SelectedGrid = dataCellElement.RowInfo.DataBoundItem as GridFileObject;
-                FileSystemObject SelectedFSO = _SelectedGrid.InternalObject;
+                GridFileObject _SelectedGridFile = dataCellElement.RowInfo.DataBoundItem as GridFileObject;
+                FileSystemObject SelectedFSO = _SelectedGridFile.InternalObject;
                 if (!SelectedFSO.CanRead)
                 {
                     e.Cancel = true;

@@ -13,7 +13,6 @@ using Cyrivik.Dropbox.BaseForms;
 using Cyrivik.Dropbox.DialogBoxes;
 using Cyrivik.Dropbox.HelpingExtensions;
 using Cyrivik.Dropbox.Properties;
-using Cyrivik.Dropbox.Shared;
 using Cyrivik.Dropbox.Support;
 
 namespace Cyrivik.Dropbox.Shared
@@ -163,8 +162,6 @@ namespace Cyrivik.Dropbox.Shared
         #region :: Refresh the child nodes of a folder node ::
         private void RefreshFolderNode(RadTreeNode AttachNode, ListObjectOperationEventArg Result, TaskQueue newTaskQueue)
         {
-            var oFSO = (FileSystemObject)AttachNode.Tag;
-
             // :: Add in queue..
 
             // The node stays disabled until the callback re-enables it, which blocks a second

@@ -137,12 +137,12 @@ namespace Cyrivik.Dropbox.Shared {
         }
 
         private Boolean AttemptLogin(Boolean SkipAutoLogin) {
-            Boolean returner;
+            Boolean loginAccepted;
             using (LoginForm ClientAuthForm = new LoginForm(SkipAutoLogin)) {
                 DialogResult AuthResult = ClientAuthForm.ShowDialog(this);
-                returner = (AuthResult == DialogResult.OK);
+                loginAccepted = (AuthResult == DialogResult.OK);
             }
-            return returner;
+            return loginAccepted;
         }
 
         private void SetTreesAccess() {
@@ -243,13 +243,13 @@ namespace Cyrivik.Dropbox.Shared {
 
             var ArgsBits = this.FetchedCommandLines[1].Replace("[", string.Empty).Replace("]", string.Empty).Split('|');
             var ArgsAndParams = new Dictionary<string, string>();
-            Array.ForEach(ArgsBits, NameACSV => {
+            Array.ForEach(ArgsBits, ArgsBit => {
                 //NameAndCSV in this instance is essentially: 'name=value'
                 //Sure, I could use a wordy-er string overload, but this is just cleaner code.
-                var nemo = NameACSV.Split('=');
+                var NameAndValue = ArgsBit.Split('=');
                 // The first occurrence of a duplicate name wins.
-                if(!ArgsAndParams.ContainsKey(nemo[0])) { 
-                    ArgsAndParams.Add(nemo[0], nemo[1]);
+                if(!ArgsAndParams.ContainsKey(NameAndValue[0])) { 
+                    ArgsAndParams.Add(NameAndValue[0], NameAndValue[1]);
                 }
             });
             // Entries after the parameter block are the files or folders to upload; with none
@@ -293,18 +293,18 @@ namespace Cyrivik.Dropbox.Shared {
             // The grid is disabled before the duplicate check. A skipped request returns without
             // enabling it again; only RefreshGridSourceWithNode sets Enabled back to true.
             this.GridFiles.Enabled = false;
-            FolderMutexPairThingy pT = new FolderMutexPairThingy(SpaceType, FolderID);
+            FolderMutexPairThingy FolderMutexPair = new FolderMutexPairThingy(SpaceType, FolderID);
             // FolderRefreshMonitor is static and shared across instances, so membership checks and
             // adds happen under its lock. A second request for the same space and folder is
             // skipped while the first is still in the list. Equality depends on how
             // FolderMutexPairThingy compares, and nothing shown here removes entries.
             lock (LaunchPad.FolderRefreshMonitor) {
-                if (LaunchPad.FolderRefreshMonitor.Contains(pT)) {
-                    Console.WriteLine(@"Skipping {0}, Folder ID: {1}".FormatCurrent(pT.PairFileSystemType.ToString(), pT.PairFolderID));
+                if (LaunchPad.FolderRefreshMonitor.Contains(FolderMutexPair)) {
+                    Console.WriteLine(@"Skipping {0}, Folder ID: {1}".FormatCurrent(FolderMutexPair.PairFileSystemType.ToString(), FolderMutexPair.PairFolderID));
                     return;
                 }
-                Console.WriteLine(@"Locking {0}, Folder ID: {1}".FormatCurrent(pT.PairFileSystemType.ToString(), pT.PairFolderID));
-                LaunchPad.FolderRefreshMonitor.Add(pT);
+                Console.WriteLine(@"Locking {0}, Folder ID: {1}".FormatCurrent(FolderMutexPair.PairFileSystemType.ToString(), FolderMutexPair.PairFolderID));
+                LaunchPad.FolderRefreshMonitor.Add(FolderMutexPair);
             }
             // A folder ID above zero means a subfolder listing under AttachNode. Zero or negative
             // loads the root of the space, and AttachNode is ignored.
@@ -328,14 +328,14 @@ namespace Cyrivik.Dropbox.Shared {
                     // tag makes subFSO null and throws on ObjectType.
                     FileSystemObject subFSO = subNode.Tag as FileSystemObject;
                     if (subFSO.ObjectType == FileSystemObjectType.File) {
-                        this.FileGridSource.Add(new GridFileObject(subNode.Tag as FileSystemObject));
+                        this.FileGridSource.Add(new GridFileObject(subFSO));
                     }
                 }
                 this.GridFiles.DataSource = this.FileGridSource;
                 this.GridFiles.Tag = FolderNode;
                 // Root space nodes carry a string tag rather than a FileSystemObject, so folder
                 // info gets null plus a flag saying the node is a root.
-                this.LoadFolderInfo(FolderNode.Tag is FileSystemObject ? FolderNode.Tag as FileSystemObject : null, !(FolderNode.Tag is FileSystemObject));
+                this.LoadFolderInfo(FolderNode.Tag as FileSystemObject, !(FolderNode.Tag is FileSystemObject));
             }
             catch (Exception ex) {
                 // Rethrowing with "throw ex" resets the stack trace, and Enabled is not restored
@@ -360,7 +360,7 @@ namespace Cyrivik.Dropbox.Shared {
         }
 
         /// <summary>The listed tree node of a folder (the space node for folder 0), or null when it isn't in the tree.</summary>
-        private RadTreeNode CurrentFolder(FileSystemType SpaceType, Int32 FolderID) {
+        private RadTreeNode FindFolderNode(FileSystemType SpaceType, Int32 FolderID) {
             RadTreeNode spaceNode = this.DetermineSpaceTypeNode(SpaceType);
             if (FolderID <= 0) {
                 return spaceNode;
@@ -372,7 +372,7 @@ namespace Cyrivik.Dropbox.Shared {
 
         /// <summary>Lists a folder again after an upload into it, when the tree shows it.</summary>
         private void ListCurrentFolderAgain(FileSystemType SpaceType, Int32 FolderID, Int32 ShareID) {
-            RadTreeNode folderNode = this.CurrentFolder(SpaceType, FolderID);
+            RadTreeNode folderNode = this.FindFolderNode(SpaceType, FolderID);
             if (folderNode != null) {
                 this.RetrieveFolderMutexCheck(SpaceType, FolderID, ShareID, folderNode);
             }
@@ -390,12 +390,12 @@ namespace Cyrivik.Dropbox.Shared {
         }
 
         private FileSystemObject ExtractFSO(RadTreeNode Source) {
-            FileSystemObject returner = null;
+            FileSystemObject extractedFSO = null;
             // Copies only the identifying fields into a new object so callers cannot change the
             // object held by the node.
             if (Source.Tag is FileSystemObject) {
                 FileSystemObject _Source = Source.Tag as FileSystemObject;
-                returner = new FileSystemObject() {
+                extractedFSO = new FileSystemObject() {
                     FileSystemType = _Source.FileSystemType,
                     ShareId = _Source.ShareId,
                     Id = _Source.Id,
@@ -405,14 +405,14 @@ namespace Cyrivik.Dropbox.Shared {
             else {
                 // Root nodes are identified by a string tag naming the space; IDs of zero mean the
                 // space root.
-                returner = new FileSystemObject() {
+                extractedFSO = new FileSystemObject() {
                     FileSystemType = LaunchPad.DetermineSpaceType(Source.Tag as String),
                     ShareId = 0,
                     Id = 0,
                     FolderId = 0
                 };
             }
-            return returner;
+            return extractedFSO;
         }
 
         private static void FileSystemWatcher_Created(object sender, FileSystemEventArgs e) {
@@ -485,33 +485,33 @@ namespace Cyrivik.Dropbox.Shared {
         private void PostToLog(String TaskDescription) {
             // Posts are marshalled through InvokeEx so task callbacks that run off the UI thread
             // can still append to the log.
-            this.RadTextLog.InvokeEx(rtL => {
+            this.RadTextLog.InvokeEx(logLabel => {
                 // The description is appended as it is, so braces in a description (a folder
                 // name, say) stay plain text.
-                rtL.Text += @"<br />" + TaskDescription;
+                logLabel.Text += @"<br />" + TaskDescription;
                 // Once the log passes 20000 characters, the oldest entries making up about 15% of
                 // it are dropped. For example, at 20100 characters the cut starts at the first
                 // entry after character 20100 - 17085 = 3015. The cut falls between entries and
                 // the opening "<html>" prefix is put back.
-                if (rtL.Text.Length > 20000) rtL.Text = @"<html>" + rtL.Text.Substring(rtL.Text.IndexOf(@"<br />", rtL.Text.Length - (int)Math.Round(rtL.Text.Length * .85, MidpointRounding.ToEven)));
+                if (logLabel.Text.Length > 20000) logLabel.Text = @"<html>" + logLabel.Text.Substring(logLabel.Text.IndexOf(@"<br />", logLabel.Text.Length - (int)Math.Round(logLabel.Text.Length * .85, MidpointRounding.ToEven)));
             });
         }
 
         private TaskQueue CreateTask(OperationType TaskType, String TaskDescription, Boolean SkipTheGrid = false) {
-            TaskQueue nTQ = new TaskQueue(TaskType, TaskDescription);
+            TaskQueue newTask = new TaskQueue(TaskType, TaskDescription);
             // A task whose result arrived is finished and leaves the queue grid.
-            nTQ.PropertyChanged += (TaskSender, TaskChange) => {
+            newTask.PropertyChanged += (TaskSender, TaskChange) => {
                 if (TaskChange.PropertyName == "ResultBag") {
-                    this.RemoveTaskFromQueue(nTQ.OID, nTQ.Status);
+                    this.RemoveTaskFromQueue(newTask.OID, newTask.Status);
                 }
             };
             if (!SkipTheGrid) {
                 // New tasks go to the top of the grid. Listing tasks pass SkipTheGrid, so they are
                 // logged but never shown in the queue.
-                this.TaskGridSource.Insert(0, nTQ);
+                this.TaskGridSource.Insert(0, newTask);
             }
             this.PostToLog(String.Format(@"<color= Red><b>Start a {0} task. {1}</b>", TaskType, TaskDescription));
-            return nTQ;
+            return newTask;
         }
 
         private void UpdateTaskProgress(Guid TaskIdentifier, int ProgressValue) {
@@ -520,22 +520,22 @@ namespace Cyrivik.Dropbox.Shared {
             }
             // Looks up the task by ID; an unknown ID is ignored. SingleOrDefault throws if two
             // tasks share an ID.
-            if (this.TaskGridSource.SingleOrDefault(TQ => TQ.OID == TaskIdentifier) == null) {
+            if (this.TaskGridSource.SingleOrDefault(queuedTask => queuedTask.OID == TaskIdentifier) == null) {
                 return;
             }
-            this.TaskGridSource.SingleOrDefault(TQ => TQ.OID == TaskIdentifier).ProgressPercentage = ProgressValue;
+            this.TaskGridSource.SingleOrDefault(queuedTask => queuedTask.OID == TaskIdentifier).ProgressPercentage = ProgressValue;
         }
 
         private void RemoveTaskFromQueue(Guid TaskIdentifier, String Result) {
             if (this.TaskGridSource.Count <= 0) {
                 return;
             }
-            if (this.TaskGridSource.SingleOrDefault(TQ => TQ.OID == TaskIdentifier) == null) {
+            if (this.TaskGridSource.SingleOrDefault(queuedTask => queuedTask.OID == TaskIdentifier) == null) {
                 return;
             }
-            TaskQueue deleteCompleteTQ = this.TaskGridSource.SingleOrDefault(TQ => TQ.OID == TaskIdentifier);
-            this.PostToLog(String.Format(@"<color= Green><b>Ended a {0} task.</b> {1}, Status: <b>{2}</b>", deleteCompleteTQ.TaskType, deleteCompleteTQ.Description, Result));
-            this.TaskGridSource.Remove(this.TaskGridSource.SingleOrDefault(TQ => TQ.OID == TaskIdentifier));
+            TaskQueue completedTask = this.TaskGridSource.SingleOrDefault(queuedTask => queuedTask.OID == TaskIdentifier);
+            this.PostToLog(String.Format(@"<color= Green><b>Ended a {0} task.</b> {1}, Status: <b>{2}</b>", completedTask.TaskType, completedTask.Description, Result));
+            this.TaskGridSource.Remove(this.TaskGridSource.SingleOrDefault(queuedTask => queuedTask.OID == TaskIdentifier));
         }
 
         private void RetrieveSubFolder(String cSpace, Int32 cShareID, Int32 cParentID, RadTreeNode AttachNode) {
@@ -549,7 +549,7 @@ namespace Cyrivik.Dropbox.Shared {
             newTaskQueue.TaskID = SessionLifetimeStuff.APICore.GetListing(cSpace, cShareID, cParentID, false, PercentageCompleted => {
                 this.InvokeEx(f => {
                 });
-            }, (sender, retrieveSubFolderResult) => this.RefreshFolderNode(AttachNode, sender, newTaskQueue));
+            }, (listingResult, recursive) => this.RefreshFolderNode(AttachNode, listingResult, newTaskQueue));
         }
         #endregion
     }
