@@ -1,5 +1,5 @@
 /*
- * Sign-in window shown before the main window. Accept signs in against the one API
+ * Sign-in window shown before the main window. Accept signs in against the API
  * (SessionLifetimeStuff.APICore), fills UserStuff from the returned UserInformation, keeps or
  * forgets the "Remember me" credentials and closes with OK; a refused sign-in leaves the window
  * open with the reason in LabelMessage. Close returns Cancel. Unless the caller asks to skip it
