@@ -21,7 +21,7 @@ namespace Cyrivik.Dropbox.DialogBoxes
         /// <summary>
         /// This Method init a new dialog box
         /// </summary>
-        /// <param name="DialogType">RadDialogTypeEnum with required type name</param>
+        /// <param name="DialogType">DialogTypeEnum with required type name</param>
         /// <param name="DialogTitle">String with the dialog box title</param>
         /// <param name="DialogMessage">String with the dialog box message</param>
         /// <param name="SupportObject">Object For support data</param>
@@ -67,7 +67,7 @@ namespace Cyrivik.Dropbox.DialogBoxes
         /// <summary>
         /// This Method init a new dialog box related to a specific Form
         /// </summary>
-        /// <param name="DialogType">RadDialogTypeEnum with required type name</param>
+        /// <param name="DialogType">DialogTypeEnum with required type name</param>
         /// <param name="DialogTitle">String with the dialog box title</param>
         /// <param name="DialogMessage">String with the dialog box message</param>
         /// <param name="SupportObject">Object For support data</param>
