@@ -225,8 +225,6 @@ namespace Cyrivik.Dropbox.Shared
                         }
                     }
 
-                    int fsoListLength = fsoList.Length;
-
                     // Downloads are started from inside InvokeEx, on the form's thread, and the
                     // loop stops early once f.IsCanceled is set. Every queued document before that
                     // point has already started its own download task, and those tasks are not
@@ -236,7 +234,7 @@ namespace Cyrivik.Dropbox.Shared
                         // TotalItems counts every entry in the listing, folders and skipped paths
                         // included. It can therefore be larger than the number of downloads
                         // actually started.
-                        newTaskQueue.TotalItems = fsoListLength;
+                        newTaskQueue.TotalItems = fsoList.Length;
 
                         foreach (FileSystemObject FSO in DocumentsToDownload)
                         {

@@ -406,8 +406,8 @@ namespace Cyrivik.Dropbox.Shared
         {
             // A tree path such as "Personal / Docs" gives the parts "Personal" and "Docs", joined
             // with a red bold slash and ending with one more slash.
-            List<string> Split = SourcePath.Split(new string[] { " / " }, StringSplitOptions.None).ToList();
-            SourcePath = String.Join(" <b><color= Red>/</b> <color= Blue>", Split);
+            List<string> PathParts = SourcePath.Split(new string[] { " / " }, StringSplitOptions.None).ToList();
+            SourcePath = String.Join(" <b><color= Red>/</b> <color= Blue>", PathParts);
             return String.Format("<html><color= Blue>{0} <b><color= Red>/</b> ", SourcePath);
         }
 
